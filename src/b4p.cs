@@ -160,14 +160,14 @@ public partial class b4p{
                 
                 tdRunning = System.Threading.Thread.CurrentThread;
 
-                // CodeBase is a URI; on the device GetDirectoryName gives a "file:\" prefix,
-                // removed so file paths combine correctly.
+                // CodeBase is a URI; GetDirectoryName gives a "file:\" prefix on Windows and a
+                // "file:" one before the "/" path under Mono, removed so file paths combine correctly.
                 b4pdir = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
                 cPPC = "true";
-                if (b4pdir.StartsWith(@"file:\"))
+                if (b4pdir.StartsWith("file:"))
                 {
-                    b4pdir = b4pdir.Remove(0, 6);
-                    // Only a "file:\" path off Windows CE marks the run as desktop; any other path
+                    b4pdir = b4pdir.Remove(0, b4pdir.StartsWith(@"file:\") ? 6 : 5);
+                    // Only a "file:" path off Windows CE marks the run as desktop; any other path
                     // keeps cPPC "true".
                     if (System.Environment.OSVersion.Platform != PlatformID.WinCE)
                     {

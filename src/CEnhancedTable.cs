@@ -1,0 +1,125 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Dbasic.EnhancedControls {
+    /// <summary>
+    /// A grid showing dataTable through its DefaultView, with one column style per column in
+    /// TableStyles[0]. Rows given to GetCell and SetCell count rows of the view, as sorted and
+    /// filtered.
+    /// </summary>
+    public class CEnhancedTable : DataGrid, IEnhancedControl {
+        private CEvents events;
+        // The row SetCell is writing to; it is committed when a cell is read, so a sorted view keeps
+        // the row in place while the fields of one record are written one by one.
+        private DataRow editRow;
+        public string name;
+        public DataTable dataTable;
+
+        public CEnhancedTable(b4p b, string name) {
+            events = new CEvents(b);
+            this.name = name;
+            dataTable = new DataTable(name) { Locale = b4p.cul };
+            TableStyles.Add(new DataGridTableStyle { MappingName = name });
+            DataSource = dataTable;
+            CurrentCellChanged += (s, e) => {
+                int column = CurrentCell.ColumnNumber;
+                GridColumnStylesCollection styles = TableStyles[0].GridColumnStyles;
+                events.Raise(this.name, "selectionchanged", column < styles.Count ? styles[column].MappingName : "", CurrentCell.RowNumber.ToString(b4p.cul));
+            };
+        }
+
+        public string propName { get { return name; } }
+        public void AddEvents() { events.Join(); }
+        public void AddRunTimeEvent(string eventName, string subName) { events.Set(eventName, subName); }
+
+        public Color propColor {
+            get { return BackgroundColor; }
+            set { BackgroundColor = value; }
+        }
+
+        public void AddCol(Type type, string columnName, int width, bool readOnly) {
+            dataTable.Columns.Add(columnName, type);
+            TableStyles[0].GridColumnStyles.Add(new DataGridTextBoxColumn { MappingName = columnName, HeaderText = columnName, Width = width, ReadOnly = readOnly });
+        }
+
+        public void AddRow(params object[] values) {
+            DataRow row = dataTable.NewRow();
+            for (int i = 0; i < values.Length; i++) {
+                row[i] = ToColumn(dataTable.Columns[i], values[i]);
+            }
+            dataTable.Rows.Add(row);
+        }
+
+        /// <summary>
+        /// asText gives the value as a string ("" for none); otherwise the stored object.
+        /// </summary>
+        public object GetCell(string column, int row, bool asText) {
+            Commit();
+            object value = dataTable.DefaultView[row][column];
+            return asText ? Convert.ToString(value, b4p.cul) : value;
+        }
+
+        public void SetCell(string column, int row, object value) {
+            DataRow target = dataTable.DefaultView[row].Row;
+            if (target != editRow) {
+                Commit();
+                target.BeginEdit();
+                editRow = target;
+            }
+            target[column] = ToColumn(dataTable.Columns[column], value);
+        }
+
+        private void Commit() {
+            if (editRow != null && editRow.RowState != DataRowState.Detached) editRow.EndEdit();
+            editRow = null;
+        }
+
+        // Text goes into a numeric column as its number in cul; empty text as no value.
+        private static object ToColumn(DataColumn column, object value) {
+            if (value is string && column.DataType != typeof(string)) {
+                return (string)value == "" ? (object)DBNull.Value : Convert.ChangeType(value, column.DataType, b4p.cul);
+            }
+            return value ?? DBNull.Value;
+        }
+    }
+
+    /// <summary>
+    /// A table of strings that keeps its keys in the order they were first added.
+    /// </summary>
+    public class CEnhancedHashtable {
+        private ArrayList keys = new ArrayList();
+        private Hashtable values = new Hashtable();
+        public string propName;
+
+        public CEnhancedHashtable(string propName) {
+            this.propName = propName;
+        }
+
+        public int Count { get { return keys.Count; } }
+
+        public void AddOrUpdate(string key, string value) {
+            if (!values.ContainsKey(key)) keys.Add(key);
+            values[key] = value;
+        }
+
+        public string Item(string key) { return (string)values[key]; }
+        public bool Contains(object key) { return values.ContainsKey(key); }
+        public string GetKey(int index) { return (string)keys[index]; }
+        public string GetValue(int index) { return (string)values[keys[index]]; }
+
+        public string Remove(string key) {
+            string value = (string)values[key];
+            keys.Remove(key);
+            values.Remove(key);
+            return value;
+        }
+
+        public void Clear() {
+            keys.Clear();
+            values.Clear();
+        }
+    }
+}
