@@ -351,9 +351,10 @@ return "";
 	string __ordre_btnordre_click() {
 	string _sort="";
 	try {
-// Builds "field direction" for DataView.Sort. A field name containing spaces would not be
-// bracketed here.
+// Builds "field direction" for DataView.Sort, kept in frasord so Save As can put it back. A field
+// name containing spaces would not be bracketed here.
 _sort=((Object)((Dbasic.EnhancedControls.CEnhancedCombo)htControls["__ordre_combcampso"]).Items[(int) (double)((Dbasic.EnhancedControls.CEnhancedCombo)htControls["__ordre_combcampso"]).SelectedIndex]).ToString()+" "+((Object)((Dbasic.EnhancedControls.CEnhancedCombo)htControls["__ordre_comtipord"]).Items[(int) (double)((Dbasic.EnhancedControls.CEnhancedCombo)htControls["__ordre_comtipord"]).SelectedIndex]).ToString();
+var__ordre_frasord=_sort;
 ((Dbasic.EnhancedControls.CEnhancedTable)htControls["__main_tbl1"]).dataTable.DefaultView.Sort=_sort;
 ((Dbasic.EnhancedControls.CEnhancedPanel)htControls["__ordre_panord"]).Visible=bool.Parse("false".ToLower(cul));
 var__ordre_ordenat="true";
