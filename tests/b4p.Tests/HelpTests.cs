@@ -1,0 +1,92 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace B4pTests {
+    public class HelpTests {
+        [Fact]
+        public void AjudaShowsTheHelpOfTheLanguageAndItsCloseButtonsAndMenuHideIt() {
+            using (App app = new App("English.idi\n\n\n\n\n")) {
+                app.Click("__main_menaju2");
+                Assert.True(app.Visible("__ajuda_panaju") && app.Do(() => app.Get<MenuItem>("__main_menaju2").Checked));
+                Assert.False(app.Visible("__ajuda_listbox1"));
+                Assert.Equal("New Database", app.Text("__ajuda_etqt0"));
+                Assert.StartsWith("Creates a new database file", app.Text("__ajuda_etq0"));
+                Assert.Equal("Exit", app.Text("__ajuda_etqt19"));
+                Assert.True(app.Do(() => app.Get<Button>("__ajuda_btim5").BackgroundImage != null && app.Get<Button>("__ajuda_btim0") == null));
+                Assert.True(app.Do(() => app.Get<Panel>("__ajuda_panaju").AutoScroll));
+                Assert.False(app.Enabled("__main_menedicio"));
+                app.Click("__ajuda_imenr2");
+                Assert.False(app.Visible("__ajuda_panaju") || app.Do(() => app.Get<MenuItem>("__main_menaju2").Checked));
+                Assert.True(app.Enabled("__main_menajud"));
+                app.Click("__main_menaju2");
+                app.Click("__main_menaju2");
+                Assert.False(app.Visible("__ajuda_panaju"));
+            }
+        }
+
+        [Fact]
+        public void WithoutTheLanguagesHelpFileTheChosenHelpFileIsShown() {
+            string language = Path.Combine(App.Dir, "Proves.idi");
+            File.Copy(Path.Combine(App.Dir, "English.idi"), language, true);
+            try {
+                using (App app = new App("Proves.idi\n\n\n\n\n")) {
+                    app.Click("__main_menaju2");
+                    Assert.Equal(new[] { "Catala", "English" }, app.Do(() => app.Get<ListBox>("__ajuda_listbox1").Items.Cast<object>().Select(o => o.ToString()).ToArray()));
+                    app.Do(() => app.Get<ListBox>("__ajuda_listbox1").SelectedIndex = 0);
+                    app.Click("__ajuda_btnok");
+                    Assert.Equal("Nova Base", app.Text("__ajuda_etqt0"));
+                    Assert.False(app.Visible("__ajuda_listbox1") || app.Visible("__ajuda_btnok"));
+                }
+                using (App app = new App("Proves.idi\n\n\n\n\n")) {
+                    app.Click("__main_menaju2");
+                    app.Click("__ajuda_btncanc");
+                    Assert.False(app.Visible("__ajuda_panaju"));
+                    Assert.True(app.Enabled("__main_menajud"));
+                }
+            } finally {
+                File.Delete(language);
+            }
+        }
+
+        [Fact]
+        public void AboutShowsTheInfoPanelAndItsLinksStartTheBrowserWithTheirAddresses() {
+            string log = Path.GetTempFileName();
+            string stubs = App.Dir;
+            while (!Directory.Exists(Path.Combine(stubs, "stubs"))) stubs = Path.GetDirectoryName(stubs);
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(stubs, "stubs") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+            Environment.SetEnvironmentVariable("IEXPLORE_LOG", log);
+            using (App app = new App("English.idi\n\n\n\n\n")) {
+                app.Click("__main_meninfo");
+                Assert.True(app.Visible("__paninfo_paninfo"));
+                Assert.True(app.Do(() => app.Get<PictureBox>("__paninfo_imagpani").Image != null));
+                Assert.Equal("B3UtilData   Ver 1.0 ", app.Text("__paninfo_labversio"));
+                Assert.Equal("A simple database", app.Text("__paninfo_labinfutil1"));
+                app.Do(() => {
+                    foreach (System.Windows.Forms.LinkLabel link in app.Get<Control>("__paninfo_paninfo").Controls.OfType<System.Windows.Forms.LinkLabel>().Reverse()) {
+                        typeof(System.Windows.Forms.LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+                    }
+                });
+                for (int i = 0; i < 50 && File.ReadAllLines(log).Length < 2; i++) Thread.Sleep(100);
+                Assert.Equal(new[] { "http://www.ValvaLio.example", "http://www.valvalio.example/english/donate.html" }, File.ReadAllLines(log).OrderBy(l => l.Length));
+                app.Click("__paninfo_btnsortinf");
+                Assert.False(app.Visible("__paninfo_paninfo"));
+            }
+            File.Delete(log);
+        }
+
+        [Fact]
+        public void OnScreenKeyboardShrinksAndGrowsTheRecordPanel() {
+            using (App app = new App()) {
+                app.Do(() => app.Get<System.Hardware>("__main_hardw").SIPEnabled = true);
+                Assert.Equal(168, app.Do(() => app.Get<Control>("__main_panel1").Height));
+                app.Do(() => app.Get<System.Hardware>("__main_hardw").SIPEnabled = false);
+                Assert.Equal(248, app.Do(() => app.Get<Control>("__main_panel1").Height));
+            }
+        }
+    }
+}
