@@ -129,8 +129,14 @@ namespace B4pTests {
                 app.Ask("__main_menelimreg", "Yes");
                 Assert.Equal(new[] { "Anna,30,1", "Joana,25,3" }, app.Rows());
                 Assert.Equal("Joana/25 #2", app.Record());
+                app.Click("__main_menorden");
+                app.Do(() => app.Get<ComboBox>("__ordre_combcampso").SelectedIndex = 1);
+                app.Click("__ordre_btnordre");
+                app.Click("__main_btnprimreg");
+                app.Ask("__main_btnelimreg", "Yes");
+                Assert.Equal(new[] { "Anna,30,1" }, app.Rows());
             }
-            Assert.Equal(new[] { "1,Anna,30", "3,Joana,25" }, File(file));
+            Assert.Equal(new[] { "1,Anna,30" }, File(file));
             System.IO.File.Delete(file);
         }
     }
