@@ -115,6 +115,7 @@ namespace B4pTests {
         public void GuardarComWritesEveryRecordWithItsRowIdAndKeepsFilterAndSort() {
             string file = App.MakeBase("tres.b3ud", "Anna", 30, "Joana", 25, "Joan Anton", 41);
             string copy = Path.Combine(App.Dir, "copia.b3ud");
+            File.Delete(copy);
             using (App app = new App()) {
                 app.Sub("__main_obrir", file);
                 app.Click("__main_menorden");
