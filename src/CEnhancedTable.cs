@@ -24,7 +24,10 @@ namespace Dbasic.EnhancedControls {
             dataTable = new DataTable(name) { Locale = b4p.cul };
             TableStyles.Add(new DataGridTableStyle { MappingName = name });
             DataSource = dataTable;
+            // Only a selection the user can see is reported, not the moves of a hidden grid whose
+            // rows the program is replacing.
             CurrentCellChanged += (s, e) => {
+                if (!Visible) return;
                 int column = CurrentCell.ColumnNumber;
                 GridColumnStylesCollection styles = TableStyles[0].GridColumnStyles;
                 events.Raise(this.name, "selectionchanged", column < styles.Count ? styles[column].MappingName : "", CurrentCell.RowNumber.ToString(b4p.cul));

@@ -45,8 +45,9 @@ namespace B4pTests {
             IAsyncResult call = Main.BeginInvoke(f);
             if (!call.AsyncWaitHandle.WaitOne(15000)) {
                 Form box = Box();
+                string text = box == null ? "none seen" : Message(box);
                 Answer("OK", "Yes");
-                throw new TimeoutException("the program is held by a message box: " + (box == null ? "none seen" : box.Text));
+                throw new TimeoutException("the program is held by a message box: " + text);
             }
             return (T)Main.EndInvoke(call);
         }
@@ -79,9 +80,7 @@ namespace B4pTests {
             Form box = null;
             for (int i = 0; i < 100 && box == null; i++) { Thread.Sleep(100); box = Box(); }
             Assert.NotNull(box);
-            // The box's caption and the strings it holds, its message among them.
-            string text = box.Text + " " + string.Join(" ", box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-                .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box)));
+            string text = Message(box);
             Assert.True(Answer(answer));
             Assert.True(call.AsyncWaitHandle.WaitOne(15000));
             return text;
@@ -104,6 +103,12 @@ namespace B4pTests {
         public bool Visible(string key) { return Do(() => Get<Control>(key).Visible); }
 
         public bool Enabled(string key) { return Do(() => Get<MenuItem>(key).Enabled); }
+
+        // The box's caption and the strings it holds, its message among them.
+        private static string Message(Form box) {
+            return box.Text + " " + string.Join(" ", box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box)));
+        }
 
         public Form Box() {
             return Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is CEnhancedForm) && f.Visible);

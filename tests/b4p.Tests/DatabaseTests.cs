@@ -77,22 +77,30 @@ namespace B4pTests {
         }
 
         [Fact]
-        public void ObrirShowsTheFieldsAndRecordsAndASecondFileReplacesThem() {
-            string first = App.MakeBase("tres.b3ud", "Anna", 30, "Joana", 25, "Joan Anton", 41);
-            string second = App.MakeBase("un.b3ud", "Pere", 7);
+        public void ObrirShowsTheFieldsAndRecordsAndReplacesThoseOfTheBaseBefore() {
+            string file = App.MakeBase("tres.b3ud", "Anna", 30, "Joana", 25, "Joan Anton", 41);
+            string other = Path.Combine(App.Dir, "ciutats.b3ud");
             using (App app = new App()) {
-                app.Sub("__main_obrir", first);
+                app.Sub("__main_obrir", file);
                 Assert.Equal(new[] { "Anna,30,1", "Joana,25,3", "Joan Anton,41,4" }, app.Rows());
                 Assert.Equal("Anna/30 #1", app.Record());
                 CEnhancedTable grid = app.Get<CEnhancedTable>("__main_tbl1");
                 Assert.Equal(new[] { "Nom:70", "Edat:45", "rowid:0" }, app.Do(() => grid.TableStyles[0].GridColumnStyles.Cast<DataGridColumnStyle>().Select(c => c.MappingName + ":" + c.Width).ToArray()));
                 Assert.Equal(new[] { typeof(string), typeof(double) }, app.Do(() => new[] { grid.dataTable.Columns["Nom"].DataType, grid.dataTable.Columns["Edat"].DataType }));
-                app.Sub("__main_obrir", second);
-                Assert.Equal(new[] { "Pere,7,1" }, app.Rows());
-                Assert.Equal("un", app.Do(() => app.Main.Text));
+                app.Click("__main_imbttbl");
+                app.Click("__main_imbttbl");
+                app.Sub("__main_noubase", other);
+                AddField(app, "Ciutat", 0, false);
+                app.Click("__definir_btndeffet");
+                Assert.Empty(app.Rows());
+                Assert.Null(app.Get<object>("__pan1_c1nom"));
+                app.Sub("__main_obrir", file);
+                Assert.Equal("Anna/30 #1", app.Record());
+                Assert.Null(app.Get<object>("__pan1_c1ciutat"));
+                Assert.Equal("tres", app.Do(() => app.Main.Text));
             }
-            File.Delete(first);
-            File.Delete(second);
+            File.Delete(file);
+            File.Delete(other);
         }
 
         [Fact]
