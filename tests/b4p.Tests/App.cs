@@ -31,7 +31,7 @@ namespace B4pTests {
             thread.Start();
             for (int i = 0; i < 300 && Main == null; i++) {
                 Thread.Sleep(100);
-                Main = Application.OpenForms.OfType<CEnhancedForm>().FirstOrDefault(f => f.Visible);
+                Main = Forms().OfType<CEnhancedForm>().FirstOrDefault(f => f.Visible);
             }
             Assert.NotNull(Main);
             B = Do(() => (b4p)Thread.GetData(Thread.GetNamedDataSlot("b4p")));
@@ -111,7 +111,18 @@ namespace B4pTests {
         }
 
         public Form Box() {
-            return Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is CEnhancedForm) && f.Visible);
+            return Forms().FirstOrDefault(f => !(f is CEnhancedForm) && f.Visible);
+        }
+
+        // The open forms, read while the UI thread may be opening or closing one.
+        private static Form[] Forms() {
+            for (int i = 0; ; i++) {
+                try {
+                    return Application.OpenForms.Cast<Form>().ToArray();
+                } catch (Exception) when (i < 20) {
+                    Thread.Sleep(50);
+                }
+            }
         }
 
         private bool Answer(params string[] answers) {
