@@ -79,13 +79,23 @@ namespace B4pTests {
             File.Delete(log);
         }
 
+        // The panel's height once the window system has reported the last resize back.
+        private static int PanelHeight(App app, int expected) {
+            int height = 0;
+            for (int i = 0; i < 30 && height != expected; i++) {
+                Thread.Sleep(i == 0 ? 0 : 100);
+                height = app.Do(() => app.Get<Control>("__main_panel1").Height);
+            }
+            return height;
+        }
+
         [Fact]
         public void OnScreenKeyboardShrinksAndGrowsTheRecordPanel() {
             using (App app = new App()) {
                 app.Do(() => app.Get<System.Hardware>("__main_hardw").SIPEnabled = true);
-                Assert.Equal(168, app.Do(() => app.Get<Control>("__main_panel1").Height));
+                Assert.Equal(168, PanelHeight(app, 168));
                 app.Do(() => app.Get<System.Hardware>("__main_hardw").SIPEnabled = false);
-                Assert.Equal(248, app.Do(() => app.Get<Control>("__main_panel1").Height));
+                Assert.Equal(248, PanelHeight(app, 248));
             }
         }
     }
