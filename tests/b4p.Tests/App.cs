@@ -23,9 +23,9 @@ namespace B4pTests {
         public b4p B;
         public Form Main;
 
-        public App(string optionsText = null) {
+        public App(string optionsText = "Catala.idi\n\n\n\n\n") {
             options = File.ReadAllText(Path.Combine(Dir, "Opcions.ini"));
-            if (optionsText != null) File.WriteAllText(Path.Combine(Dir, "Opcions.ini"), optionsText);
+            File.WriteAllText(Path.Combine(Dir, "Opcions.ini"), optionsText);
             thread = new Thread(() => new b4p(new string[0]));
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
@@ -167,12 +167,15 @@ namespace B4pTests {
         }
 
         public void Dispose() {
-            if (thread.IsAlive) {
+            try {
                 Answer("OK", "No");
-                Main.BeginInvoke((Action)Main.Close);
+                if (!Main.IsDisposed) Main.BeginInvoke((Action)Main.Close);
+            } catch (InvalidOperationException) {
+                // The window was already going away.
+            } finally {
                 thread.Join(15000);
+                File.WriteAllText(Path.Combine(Dir, "Opcions.ini"), options);
             }
-            File.WriteAllText(Path.Combine(Dir, "Opcions.ini"), options);
         }
     }
 }

@@ -12,7 +12,7 @@ namespace B4pTests {
 
         [Fact]
         public void IdiomaListsTheLanguagesAndOkAppliesTheChosenOne() {
-            using (App app = new App("Catala.idi\n\n\n\n\n")) {
+            using (App app = new App()) {
                 Assert.Equal("Arxiu", app.Text("__main_menarxiu"));
                 app.Click("__main_menidi");
                 Assert.Equal(new[] { "Catala", "English" }, Languages(app));
@@ -27,7 +27,7 @@ namespace B4pTests {
 
         [Fact]
         public void CancelClosesTheChooserAndChangesNothing() {
-            using (App app = new App("Catala.idi\n\n\n\n\n")) {
+            using (App app = new App()) {
                 app.Click("__main_menidi");
                 app.Do(() => app.Get<ListBox>("__idi4_listbox1").SelectedIndex = 1);
                 app.Click("__idi4_btncanc");
@@ -38,12 +38,12 @@ namespace B4pTests {
 
         [Fact]
         public void SortirEndsTheProgramAndOpcionsIniNamesTheLanguageChosen() {
-            using (App app = new App("Catala.idi\n\n\n\n\n")) {
+            using (App app = new App()) {
                 app.Click("__main_menidi");
                 app.Do(() => app.Get<ListBox>("__idi4_listbox1").SelectedIndex = 1);
                 app.Click("__idi4_btnok");
                 app.Click("__main_mentancar");
-                for (int i = 0; i < 100 && app.Main.Visible; i++) System.Threading.Thread.Sleep(100);
+                for (int i = 0; i < 100 && !app.Main.IsDisposed; i++) System.Threading.Thread.Sleep(100);
                 Assert.True(app.Main.IsDisposed);
                 Assert.Equal("English.idi", File.ReadAllLines(Path.Combine(App.Dir, "Opcions.ini"))[0]);
             }
