@@ -35,8 +35,9 @@ namespace B4PSQL {
             StringBuilder values = new StringBuilder();
             for (int i = 0; i < table.Columns.Count; i++) {
                 DataColumn column = table.Columns[i];
-                string name = column.ColumnName.ToLower(b4p.cul) == "rowid" ? "rowid" : "[" + column.ColumnName + "]";
-                if (name != "rowid") {
+                bool rowId = column.ColumnName.ToLower(b4p.cul) == "rowid";
+                string name = rowId ? "rowid" : "[" + column.ColumnName + "]";
+                if (!rowId) {
                     columns.Append(columns.Length > 0 ? "," : "").Append(name).Append(column.DataType == typeof(string) ? " TEXT" : " NUMERIC");
                 }
                 names.Append(i > 0 ? "," : "").Append(name);
@@ -90,7 +91,8 @@ namespace B4PSQL {
                 table.TableStyles[0].GridColumnStyles.Clear();
                 bool[] numeric = new bool[reader.FieldCount];
                 for (int i = 0; i < reader.FieldCount; i++) {
-                    numeric[i] = Type.GetTypeCode(reader.GetFieldType(i)) >= TypeCode.SByte && Type.GetTypeCode(reader.GetFieldType(i)) <= TypeCode.Decimal;
+                    TypeCode type = Type.GetTypeCode(reader.GetFieldType(i));
+                    numeric[i] = type >= TypeCode.SByte && type <= TypeCode.Decimal;
                     table.AddCol(numeric[i] ? typeof(double) : typeof(string), reader.GetName(i), table.PreferredColumnWidth, false);
                 }
                 for (int n = 0; (maxRows == 0 || n < maxRows) && reader.Read(); n++) {

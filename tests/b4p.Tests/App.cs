@@ -60,11 +60,11 @@ namespace B4pTests {
             return Do(() => (string)((Delegate)B.htSubs[name]).DynamicInvoke(args.Cast<object>().ToArray()));
         }
 
-        public void Click(string key) {
-            Do(() => {
-                object c = B.htControls[key];
-                if (c is MenuItem) ((MenuItem)c).PerformClick(); else ((Button)c).PerformClick();
-            });
+        public void Click(string key) { Do(() => Press(key)); }
+
+        private void Press(string key) {
+            object c = B.htControls[key];
+            if (c is MenuItem) ((MenuItem)c).PerformClick(); else ((Button)c).PerformClick();
         }
 
         public string Text(string key) { return Do(() => ((IText)B.htControls[key]).Text); }
@@ -73,10 +73,7 @@ namespace B4pTests {
         /// Clicks key, which is to ask a question, and answers it with the button named answer.
         /// </summary>
         public string Ask(string key, string answer) {
-            IAsyncResult call = Main.BeginInvoke((Action)(() => {
-                object c = B.htControls[key];
-                if (c is MenuItem) ((MenuItem)c).PerformClick(); else ((Button)c).PerformClick();
-            }));
+            IAsyncResult call = Main.BeginInvoke((Action)(() => Press(key)));
             Form box = null;
             for (int i = 0; i < 100 && box == null; i++) { Thread.Sleep(100); box = Box(); }
             Assert.NotNull(box);
@@ -157,12 +154,15 @@ namespace B4pTests {
             return file;
         }
 
-        public static DataTable Query(string file, string sql) {
+        /// <summary>
+        /// The rows a query gives on a database file, each as its values joined by ",".
+        /// </summary>
+        public static string[] Query(string file, string sql) {
             using (SQLiteConnection c = new SQLiteConnection("Data Source=" + file)) {
                 c.Open();
                 DataTable t = new DataTable();
                 t.Load(new SQLiteCommand(sql, c).ExecuteReader());
-                return t;
+                return t.Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)).ToArray();
             }
         }
 

@@ -58,9 +58,9 @@ namespace B4pTests {
                 Assert.Equal("agenda", app.Do(() => app.Main.Text));
                 Assert.True(app.Enabled("__main_menedicio"));
             }
-            Assert.Equal(new[] { "Nom,0,60,60,2", "Edat,1,20,40,2" }, App.Query(file, "Select * From TblConf").Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)));
-            Assert.Equal(new[] { "Nom TEXT", "Edat NUMERIC" }, App.Query(file, "Pragma table_info(TblPrinc)").Rows.Cast<DataRow>().Select(r => r["name"] + " " + r["type"]));
-            Assert.Equal(0, App.Query(file, "Select * From TblPrinc").Rows.Count);
+            Assert.Equal(new[] { "Nom,0,60,60,2", "Edat,1,20,40,2" }, App.Query(file, "Select * From TblConf"));
+            Assert.Equal(new[] { "Nom TEXT", "Edat NUMERIC" }, App.Query(file, "Select name || ' ' || type From pragma_table_info('TblPrinc')"));
+            Assert.Empty(App.Query(file, "Select * From TblPrinc"));
             File.Delete(file);
         }
 
@@ -135,8 +135,8 @@ namespace B4pTests {
                 app.Sub("__arxb3_guardarcom", copy);
                 Assert.Equal(new[] { "Joan Anton,41,4", "Anna,30,1" }, app.Rows());
             }
-            Assert.Equal(new[] { "1,Anna,30", "3,Joana,25", "4,Joan Anton,41" }, App.Query(copy, "Select rowid,* From TblPrinc").Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)));
-            Assert.Equal(new[] { "Nom,0,60,70,2", "Edat,1,20,45,2" }, App.Query(copy, "Select * From TblConf").Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)));
+            Assert.Equal(new[] { "1,Anna,30", "3,Joana,25", "4,Joan Anton,41" }, App.Query(copy, "Select rowid,* From TblPrinc"));
+            Assert.Equal(new[] { "Nom,0,60,70,2", "Edat,1,20,45,2" }, App.Query(copy, "Select * From TblConf"));
             File.Delete(file);
             File.Delete(copy);
         }

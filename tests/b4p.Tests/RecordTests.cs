@@ -8,10 +8,6 @@ using Xunit;
 
 namespace B4pTests {
     public class RecordTests {
-        private static string[] File(string file) {
-            return App.Query(file, "Select rowid,* From TblPrinc").Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)).ToArray();
-        }
-
         private static bool KeyRefused(App app) {
             return app.Do(() => {
                 KeyPressEventArgs key = new KeyPressEventArgs('x');
@@ -33,7 +29,7 @@ namespace B4pTests {
                 Assert.True(app.Visible("__main_panel1") && !app.Visible("__main_tbl1"));
                 Assert.Equal("Joan Anton/41 #3", app.Record());
             }
-            System.IO.File.Delete(file);
+            File.Delete(file);
         }
 
         [Fact]
@@ -53,7 +49,7 @@ namespace B4pTests {
                 app.Click("__main_btnprimreg");
                 Assert.Equal("Anna/30 #1", app.Record());
             }
-            System.IO.File.Delete(file);
+            File.Delete(file);
         }
 
         [Fact]
@@ -76,8 +72,8 @@ namespace B4pTests {
                 Assert.Equal(new[] { "Anna,30,1", "Joana,25,3", "Pere,3.5,4", "Pau,0,5" }, app.Rows());
                 Assert.Equal("Pau/0 #4", app.Record());
             }
-            Assert.Equal(new[] { "1,Anna,30", "3,Joana,25", "4,Pere,3.5", "5,Pau,0" }, File(file));
-            System.IO.File.Delete(file);
+            Assert.Equal(new[] { "1,Anna,30", "3,Joana,25", "4,Pere,3.5", "5,Pau,0" }, App.Query(file, "Select rowid,* From TblPrinc"));
+            File.Delete(file);
         }
 
         [Fact]
@@ -91,8 +87,8 @@ namespace B4pTests {
                 app.Click("__main_btnoknoureg");
                 Assert.Equal(new[] { "Anna,30,1", "Joana,25,3", "Joana,25,4" }, app.Rows());
             }
-            Assert.Equal(new[] { "1,Anna,30", "3,Joana,25", "4,Joana,25" }, File(file));
-            System.IO.File.Delete(file);
+            Assert.Equal(new[] { "1,Anna,30", "3,Joana,25", "4,Joana,25" }, App.Query(file, "Select rowid,* From TblPrinc"));
+            File.Delete(file);
         }
 
         [Fact]
@@ -114,8 +110,8 @@ namespace B4pTests {
                 app.Click("__main_btnokedireg");
                 Assert.Equal(new[] { "Zoe,31,1", "Joanna,25,3", "Joan Anton,41,4" }, app.Rows());
             }
-            Assert.Equal(new[] { "1,Zoe,31", "3,Joanna,25", "4,Joan Anton,41" }, File(file));
-            System.IO.File.Delete(file);
+            Assert.Equal(new[] { "1,Zoe,31", "3,Joanna,25", "4,Joan Anton,41" }, App.Query(file, "Select rowid,* From TblPrinc"));
+            File.Delete(file);
         }
 
         [Fact]
@@ -136,8 +132,8 @@ namespace B4pTests {
                 app.Ask("__main_btnelimreg", "Yes");
                 Assert.Equal(new[] { "Anna,30,1" }, app.Rows());
             }
-            Assert.Equal(new[] { "1,Anna,30" }, File(file));
-            System.IO.File.Delete(file);
+            Assert.Equal(new[] { "1,Anna,30" }, App.Query(file, "Select rowid,* From TblPrinc"));
+            File.Delete(file);
         }
     }
 }
