@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Dbasic.EnhancedControls {
@@ -22,7 +23,16 @@ namespace Dbasic.EnhancedControls {
             events = new CEvents(b);
             this.name = name;
             dataTable = new DataTable(name) { Locale = b4p.cul };
-            TableStyles.Add(new DataGridTableStyle { MappingName = name });
+            // The view changes only through the program's own sort and filter, and its rows only
+            // through the record panel: the user selects rows, and sorts, types or adds none here.
+            TableStyles.Add(new DataGridTableStyle { MappingName = name, AllowSorting = false });
+            AllowSorting = false;
+            ReadOnly = true;
+            // Mono's read-only grid can fail inside its own handling of a change of the view (when
+            // the first row comes, or when the selected last row goes) and then ignore every later
+            // selection. This handler runs before the grid's own, and once the change is over, such
+            // a grid is bound anew.
+            dataTable.DefaultView.ListChanged += (s, e) => { if (IsHandleCreated) BeginInvoke((Action)Recover); };
             DataSource = dataTable;
             // Only a selection the user can see is reported, not the moves of a hidden grid whose
             // rows the program is replacing.
@@ -32,6 +42,14 @@ namespace Dbasic.EnhancedControls {
                 GridColumnStylesCollection styles = TableStyles[0].GridColumnStyles;
                 events.Raise(this.name, "selectionchanged", column < styles.Count ? styles[column].MappingName : "", CurrentCell.RowNumber.ToString(b4p.cul));
             };
+        }
+
+        private void Recover() {
+            FieldInfo locked = typeof(DataGrid).GetField("setting_current_cell", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (locked == null || !(bool)locked.GetValue(this)) return;
+            locked.SetValue(this, false);
+            DataSource = null;
+            DataSource = dataTable;
         }
 
         public string propName { get { return name; } }

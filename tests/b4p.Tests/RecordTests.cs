@@ -33,6 +33,25 @@ namespace B4pTests {
         }
 
         [Fact]
+        public void AClickOnAColumnHeaderLeavesTheGridsOrder() {
+            string file = App.MakeBase("capcalera.b3ud", "Joana", 25, "Anna", 30);
+            using (App app = new App()) {
+                app.Sub("__main_obrir", file);
+                app.Click("__main_imbttbl");
+                app.Do(() => {
+                    CEnhancedTable grid = app.Get<CEnhancedTable>("__main_tbl1");
+                    System.Drawing.Rectangle cell = grid.GetCellBounds(0, 0);
+                    MouseEventArgs header = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y - 5, 0);
+                    Assert.Equal(DataGrid.HitTestType.ColumnHeader, grid.HitTest(header.X, header.Y).Type);
+                    typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { header });
+                    typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { header });
+                });
+                Assert.Equal(new[] { "Joana,25,1", "Anna,30,3" }, app.Rows());
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
         public void ArrowButtonsMoveBetweenRecordsAndStopAtBothEnds() {
             string file = App.MakeBase("moure.b3ud", "Anna", 30, "Joana", 25, "Joan Anton", 41);
             using (App app = new App()) {
