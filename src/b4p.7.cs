@@ -597,9 +597,8 @@ namespace Dbasic {
 		}
 		
 		/// <summary>
-		/// The new row is appended to the table, the panel values are written into it, and a Rowid
-		/// one higher than the last known value is assigned. For example, "41" becomes "42", and an
-		/// empty value gives "1".
+		/// The new row is appended to the table, the panel values are written into it, and it is
+		/// given the Rowid the database gave the record just inserted.
 		/// </summary>
 		private string __main_btnoknoureg_click(){string var_ret= "";
 		try {
@@ -610,7 +609,7 @@ namespace Dbasic {
 			__pan1_escriufila();
 			// The label is 1-based, while var__main_numfila is 0-based.
 			__main_labnumfil.Text = (var__main_numfila + 1).ToString(cul);
-			var__main_ultimrowid = (((var__main_ultimrowid==""?0:(Double.Parse(var__main_ultimrowid,cul)))+1).ToString(cul));
+			var__main_ultimrowid = __sqlb3_conec.Value.LastInsertRowId.ToString(cul);
 			((CEnhancedTable)htControls["__main_tbl1"]).SetCell("Rowid",(int)var__main_numfila,var__main_ultimrowid);
 			__main_modevis();
 			var_ret= "";

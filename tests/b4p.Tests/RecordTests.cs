@@ -96,6 +96,22 @@ namespace B4pTests {
         }
 
         [Fact]
+        public void ANewRecordAfterTheNewestWasDeletedGetsTheFilesRowId() {
+            string file = App.MakeBase("rowid.b3ud", "Anna", 30, "Joana", 25);
+            using (App app = new App()) {
+                app.Sub("__main_obrir", file);
+                foreach (string name in new[] { "Primer", "Segon" }) {
+                    app.Click("__main_mennoureg");
+                    app.Do(() => app.Get<TextBox>("__pan1_c1nom").Text = name);
+                    app.Click("__main_btnoknoureg");
+                    app.Ask("__main_menelimreg", "Yes");
+                }
+            }
+            Assert.Equal(new[] { "1,Anna,30", "3,Joana,25" }, App.Query(file, "Select rowid,* From TblPrinc"));
+            File.Delete(file);
+        }
+
+        [Fact]
         public void DuplicarRegStartsANewRecordWithTheCurrentValues() {
             string file = App.MakeBase("dup.b3ud", "Anna", 30, "Joana", 25);
             using (App app = new App()) {
