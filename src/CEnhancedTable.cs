@@ -44,8 +44,10 @@ namespace Dbasic.EnhancedControls {
             };
         }
 
+        // Mono's flag for a selection under way; .NET has none.
+        private static readonly FieldInfo locked = typeof(DataGrid).GetField("setting_current_cell", BindingFlags.NonPublic | BindingFlags.Instance);
+
         private void Recover() {
-            FieldInfo locked = typeof(DataGrid).GetField("setting_current_cell", BindingFlags.NonPublic | BindingFlags.Instance);
             if (locked == null || !(bool)locked.GetValue(this)) return;
             locked.SetValue(this, false);
             DataSource = null;
