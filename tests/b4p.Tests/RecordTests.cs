@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -8,10 +9,15 @@ using Xunit;
 
 namespace B4pTests {
     public class RecordTests {
+        // Calls a control's own protected handler, such as OnKeyPress, as the window system does.
+        private static void Raise(Control control, string handler, EventArgs e) {
+            typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+        }
+
         private static bool KeyRefused(App app) {
             return app.Do(() => {
                 KeyPressEventArgs key = new KeyPressEventArgs('x');
-                typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(app.Get<TextBox>("__pan1_c1nom"), new object[] { key });
+                Raise(app.Get<TextBox>("__pan1_c1nom"), "OnKeyPress", key);
                 return key.Handled;
             });
         }
@@ -43,8 +49,8 @@ namespace B4pTests {
                     System.Drawing.Rectangle cell = grid.GetCellBounds(0, 0);
                     MouseEventArgs header = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y - 5, 0);
                     Assert.Equal(DataGrid.HitTestType.ColumnHeader, grid.HitTest(header.X, header.Y).Type);
-                    typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { header });
-                    typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { header });
+                    Raise(grid, "OnMouseDown", header);
+                    Raise(grid, "OnMouseUp", header);
                 });
                 Assert.Equal(new[] { "Joana,25,1", "Anna,30,3" }, app.Rows());
             }
