@@ -39,7 +39,7 @@ namespace Dbasic {
 
         private string __dialegarx_getdir(string var__dialegarx_n) {
             try {
-                return System.IO.Path.GetDirectoryName(var__dialegarx_nomarx);
+                return System.IO.Path.GetDirectoryName(var__dialegarx_n);
             } catch (Exception ex) {
                 ShowError(ex, "_dialegarx_getdir");
                 return "";
@@ -216,16 +216,19 @@ namespace Dbasic {
             string var__dialegarx_posel = "";
 
             try {
-                // Searches indexes 1 through var__dialegarx_numrecent. If the list holds fewer
-                // than limit + 1 entries, IndexOf throws, and ShowError reports it.
-                var__dialegarx_posel = ((ArrayList)htControls["_" + Dbasic.Other.FixRuntimeControlName("ArRec", "dialegarx").ToLower(cul)]).IndexOf(var__dialegarx_nomarx, 1, (int)(var__dialegarx_numrecent == "" ? 0 : double.Parse(var__dialegarx_numrecent, cul))).ToString(cul);
+                // Searches indexes 1 through var__dialegarx_numrecent, or to the end of a list
+                // that holds no more entries than that.
+                var__dialegarx_posel = ((ArrayList)htControls["_" + Dbasic.Other.FixRuntimeControlName("ArRec", "dialegarx").ToLower(cul)]).IndexOf(var__dialegarx_nomarx, 1, Math.Min((int)(var__dialegarx_numrecent == "" ? 0 : double.Parse(var__dialegarx_numrecent, cul)), ((ArrayList)htControls["_" + Dbasic.Other.FixRuntimeControlName("ArRec", "dialegarx").ToLower(cul)]).Count - 1)).ToString(cul);
 
                 // -1 is compared as text because the position is kept as a string.
                 if (LCompareEqual(var__dialegarx_posel, (-1).ToString(cul))) {
                     var__dialegarx_posel = var__dialegarx_numrecent;
                 }
 
-                ((ArrayList)htControls["_" + Dbasic.Other.FixRuntimeControlName("ArRec", "dialegarx").ToLower(cul)]).RemoveAt((int)(var__dialegarx_posel == "" ? 0 : double.Parse(var__dialegarx_posel, cul)));
+                // A list still below the limit keeps its entries.
+                if ((var__dialegarx_posel == "" ? 0 : double.Parse(var__dialegarx_posel, cul)) < ((ArrayList)htControls["_" + Dbasic.Other.FixRuntimeControlName("ArRec", "dialegarx").ToLower(cul)]).Count) {
+                    ((ArrayList)htControls["_" + Dbasic.Other.FixRuntimeControlName("ArRec", "dialegarx").ToLower(cul)]).RemoveAt((int)(var__dialegarx_posel == "" ? 0 : double.Parse(var__dialegarx_posel, cul)));
+                }
 
                 return "";
             } catch (Exception ex) {

@@ -48,6 +48,8 @@ return "";
 	try {
 _top="10";
 _idx="0";
+// Rows built from an earlier help file are taken off the panel before the new ones are built.
+foreach (string _key in new ArrayList(htControls.Keys)) { if (System.Text.RegularExpressions.Regex.IsMatch(_key, "^__ajuda_(etqt|etq|btim)[0-9]+$")) { ((Control)htControls[_key]).Dispose(); htControls.Remove(_key); } }
 {
 double limit3 = ((Dbasic.EnhancedControls.CEnhancedHashtable)htControls["__ajuda_hashaju"]).Count-1d;
 double step3 = 1;
@@ -69,8 +71,7 @@ _lab.BackColor=System.Drawing.Color.FromArgb(-2830136);
 _lab.ForeColor=System.Drawing.Color.Black;
 ((System.Windows.Forms.Control)htControls["_"+_pan]).Controls.Add(_lab);
 // Removing before adding lets this method run again for a new language without a duplicate-key
-// error in htControls; the previous control of that name is only dropped from the table, not from
-// the panel.
+// error in htControls; the rows of the earlier run were already taken off the panel above.
 htControls.Remove(_lab.name);
 htControls.Add(_lab.name,_lab);
 ((Dbasic.EnhancedControls.CEnhancedLabel)htControls["_"+Other.FixRuntimeControlName("EtqT"+_idx,"ajuda").ToLower(cul)]).BackColor=((Dbasic.EnhancedControls.CEnhancedPanel)htControls["_"+Other.FixRuntimeControlName("PanAju","ajuda").ToLower(cul)]).BackColor;
@@ -132,7 +133,7 @@ return "";
 	String _next="";
 	try {
 // Opens the file under b4pdir as UTF-8. The stream key is fixed, so a second open before the close
-// below makes Add throw; the catch then leaves the stream registered and unclosed.
+// below makes Add throw; the close below and the one in the catch take the key out again.
 htStreams.Add("_gestfiles_c1",new CStreamReader(Path.Combine(b4pdir , var__gestfiles_arxiu),System.Text.Encoding.UTF8));
 _first = ((StreamReader)htStreams["_gestfiles_c1"]).ReadLine();
 // A null from ReadLine is mapped to the "@eof@" marker, so a line whose text is exactly "@eof@"
@@ -153,7 +154,7 @@ htStreams.Remove("_gestfiles_c1");
 System.GC.Collect();
 };
 return "";
-} catch (Exception e) {ShowError(e,"_gestfiles_llegirarl"); return "";}
+} catch (Exception e) {if (htStreams.Contains("_gestfiles_c1")) {((IStream)htStreams["_gestfiles_c1"]).Close(); htStreams.Remove("_gestfiles_c1");}; ShowError(e,"_gestfiles_llegirarl"); return "";}
 }
 //gestfiles-------------------
  string __gestfiles_escriuarl(String var__gestfiles_arxiu,String var__gestfiles_nomarl) {
@@ -178,7 +179,7 @@ htStreams.Remove("_gestfiles_c1");
 System.GC.Collect();
 };
 return "";
-} catch (Exception e) {ShowError(e,"_gestfiles_escriuarl"); return "";}
+} catch (Exception e) {if (htStreams.Contains("_gestfiles_c1")) {((IStream)htStreams["_gestfiles_c1"]).Close(); htStreams.Remove("_gestfiles_c1");}; ShowError(e,"_gestfiles_escriuarl"); return "";}
 }
 //gestfiles-------------------
 	//ordre-------------

@@ -198,7 +198,8 @@ __sqlb3_reader.Close();
  _sqlb3_exellegtot = "";
  }
  catch (Exception e)
- { ShowError(e, "_sqlb3_exellegtot");
+ { if (__sqlb3_reader.Value != null) {__sqlb3_reader.Close();}
+ ShowError(e, "_sqlb3_exellegtot");
  _sqlb3_exellegtot = "";
  }
 return _sqlb3_exellegtot;

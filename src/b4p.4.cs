@@ -53,7 +53,7 @@ public partial class b4p {
 			return __sqlb3_cmd.ExecuteNonQuery().ToString(cul);
 		}
 		if (LCompareEqual(var__sqlb3_tipordre, "LLegir")) {
-			__sqlb3_cmd.ExecuteReader();
+			__sqlb3_reader.Value = __sqlb3_cmd.ExecuteReader();
 			return __sqlb3_reader.GetValue(0);
 		}
 		return "";

@@ -416,7 +416,9 @@ namespace Dbasic
 				{
 					// The first character must be a letter.
 					var__definir_correcte = char.IsLetter(var__definir_n[Convert.ToInt32("0", cul)]).ToString(cul).ToLower(cul);
-					var__definir_i = "1";
+					// The loop starts at the first character, so the whole-name checks in it also run
+					// for a one-letter name.
+					var__definir_i = "0";
 					var__dummy_e = ((double)(var__definir_n.Length)) - 1;
 					while ((var__definir_i == "" ? 0d : Convert.ToDouble(var__definir_i, cul)) <= var__dummy_e)
 					{

@@ -341,6 +341,10 @@ namespace Dbasic
             // Column widths are read from the grid into the width array before the save, so the
             // configuration rows written below hold the widths as they are now.
             this.__arxb3_getamplecol();
+            // A file already under that name, which the save dialog asked to replace, is closed and
+            // deleted first, as for a new base, so its tables do not stop the ones made below.
+            this.__sqlb3_tancarbase();
+            if (System.IO.File.Exists(System.IO.Path.Combine(b4pdir, var__arxb3_nom))) { System.IO.File.Delete(System.IO.Path.Combine(b4pdir, var__arxb3_nom)); }
             this.__sqlb3_obrirbase(var__arxb3_nom);
             this.__sqlb3_conec.CreateSQLTable( (DataGrid)this.CEnhancedObject.GetControlStringOrRef("arxb3","Main.Tbl1"), "TblPrinc");
             // The TblConf table is rebuilt and then filled with one configuration row for each
@@ -358,12 +362,15 @@ namespace Dbasic
             ((CEnhancedTable)this.htControls["__main_tbl1"]).dataTable.DefaultView.Sort =  var__ordre_frasord;
             }
             // bool.Parse("false") always picks Cursors.Default, so this undoes the wait cursor set
-            // at the start. An exception skips this line and leaves the wait cursor showing.
+            // at the start. On an exception, ShowError puts the default cursor back.
             Cursor.Current = (bool.Parse( "false".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default);
             return "";
             }
             catch (System.Exception ex)
             {
+                // The filter and sort the flags still name are put back on the view here too.
+                if (this.LCompareEqual( var__filtre_filtrat,  "true" )) ((CEnhancedTable)this.htControls["__main_tbl1"]).dataTable.DefaultView.RowFilter =  var__filtre_frasfilt;
+                if (this.LCompareEqual( var__ordre_ordenat,  "true" )) ((CEnhancedTable)this.htControls["__main_tbl1"]).dataTable.DefaultView.Sort =  var__ordre_frasord;
                 this.ShowError(ex, "_arxb3_guardarcom");
             return "";
             }

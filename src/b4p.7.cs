@@ -171,11 +171,12 @@ namespace Dbasic {
 			var__idi4_idiomact = (var__main_lin==null?"@eof@":var__main_lin);
 			do {
 				// Null from ReadLine is turned into "@eof@" so the loop condition can end on it.
-				// The line is added to the list before the test, so the marker itself is also
-				// appended as the last entry.
+				// The marker itself is not added to the list.
 				var__main_lin = ((System.IO.StreamReader)htStreams["_main_c1"]).ReadLine();
 				var__main_lin = (var__main_lin==null?"@eof@":var__main_lin);
-				((System.Collections.ArrayList)htControls["_"+Dbasic.Other.FixRuntimeControlName("DialegArx.ArRec","main").ToLower(cul)]).Add(var__main_lin);
+				if (!LCompareEqual(var__main_lin, "@eof@")) {
+					((System.Collections.ArrayList)htControls["_"+Dbasic.Other.FixRuntimeControlName("DialegArx.ArRec","main").ToLower(cul)]).Add(var__main_lin);
+				}
 			}while(!LCompareEqual(var__main_lin, "@eof@"));
 			if (htStreams.Contains("_main_c1")){
 				((IStream)htStreams["_main_c1"]).Close();

@@ -393,23 +393,23 @@ __ajuda_crearllistitems();
 ((Dbasic.EnhancedControls.CEnhancedHashtable)htControls["__ajuda_hashaju"]).Clear();
 _nla = "0";
 // Help files are read as UTF-8 relative to the program directory; the key "_ajuda_c1" must not
-// already be in htStreams or Hashtable.Add throws, so an earlier read that failed before closing
-// leaves the next call failing here.
+// already be in htStreams or Hashtable.Add throws, so the catch below closes and removes it too.
 htStreams.Add("_ajuda_c1",new CStreamReader(System.IO.Path.Combine(b4pdir,var__ajuda_nomaju),System.Text.Encoding.UTF8));
 _temp = ((System.IO.StreamReader)htStreams["_ajuda_c1"]).ReadLine();
 _linfa = (_temp == null ? "@eof@" : _temp);
 while (!(LCompareEqual(_linfa,"@eof@"))) {
-// Every line starts with a two-character prefix stored in var__ajuda_alt by line number; both
-// arrays hold 35 entries, so a file of more than 35 lines throws IndexOutOfRangeException and the
+// Every line starts with a two-character prefix stored in var__ajuda_alt by entry number; both
+// arrays hold 35 entries, so a file of more than 35 entries throws IndexOutOfRangeException and the
 // rest is dropped.
 var__ajuda_alt[(int) (!LCompareEqual(_nla,"") ? double.Parse(_nla, b4p.cul) : 0)] = (this.Other.SubString(_linfa,0,2));
-_linfa = _linfa.Remove(0,2);
+_linfa = _linfa.Remove(0,Math.Min(2,_linfa.Length));
 // After the prefix is removed, only lines starting with a letter and holding "=" become entries;
-// others keep only their prefix. An empty remainder makes _linfa[0] throw.
-if ((char.IsLetter(_linfa[0]) && _linfa.IndexOf("=",0)>-1)) { 
+// others, an empty remainder among them, keep only their prefix.
+if ((_linfa.Length>0 && char.IsLetter(_linfa[0]) && _linfa.IndexOf("=",0)>-1)) { 
  _sep = (_linfa.IndexOf("=",0)).ToString(b4p.cul);
- // _sep2 is the index just before the first "#" after "="; with no "#", IndexOf gives -1 and _sep2
- // becomes -2, which makes the value length negative.
+ // A line with no "#" after "=" is read as one whose image is "#", none.
+ if (_linfa.IndexOf("#",_linfa.IndexOf("=",0))<0) _linfa = _linfa + "##";
+ // _sep2 is the index just before the first "#" after "=".
  _sep2 = (_linfa.IndexOf("#",(int) (!LCompareEqual(_sep,"") ? double.Parse(_sep, b4p.cul) : 0))-1d).ToString(b4p.cul);
  _clau = this.Other.SubString(_linfa,(int) (0),(int) (!LCompareEqual(_sep,"") ? double.Parse(_sep, b4p.cul) : 0));
  // Value runs from after "=" up to before "#". Example: "Key=Text#img" gives _sep 3, _sep2 7,
@@ -423,15 +423,15 @@ if ((char.IsLetter(_linfa[0]) && _linfa.IndexOf("=",0)>-1)) {
  // Spaces are removed from the image name; a null slot is treated as empty first.
  var__ajuda_img[(int) (!LCompareEqual(_nla,"") ? double.Parse(_nla, b4p.cul) : 0)] = (var__ajuda_img[(int) (!LCompareEqual(_nla,"") ? double.Parse(_nla, b4p.cul) : 0)] == null ? "" : var__ajuda_img[(int) (!LCompareEqual(_nla,"") ? double.Parse(_nla, b4p.cul) : 0)]).Replace(" ","");
  ((Dbasic.EnhancedControls.CEnhancedHashtable)htControls["__ajuda_hashaju"]).AddOrUpdate(_clau,_val);
+// The counter advances only for a line with a key, so array slots match the entries'
+// positions in the help table, which __ajuda_feretiq reads them by.
+_nla = ((!LCompareEqual(_nla,"") ? double.Parse(_nla, b4p.cul) : 0)+1).ToString(b4p.cul);
  };
 _temp = ((System.IO.StreamReader)htStreams["_ajuda_c1"]).ReadLine();
 _linfa = (_temp == null ? "@eof@" : _temp);
-// Line counter advances for every line read, including ones without a key, so array slots match
-// file line numbers.
-_nla = ((!LCompareEqual(_nla,"") ? double.Parse(_nla, b4p.cul) : 0)+1).ToString(b4p.cul);
  }
 ;
-// Stream is closed and removed only on normal completion; the catch below does not close it.
+// Stream is closed and removed here on normal completion, and in the catch below on an error.
 if (htStreams.Contains("_ajuda_c1")) {
 ((IStream)htStreams["_ajuda_c1"]).Close();htStreams.Remove("_ajuda_c1");            System.GC.Collect();
 }
@@ -445,6 +445,7 @@ if (((Dbasic.EnhancedControls.CEnhancedHashtable)htControls["__ajuda_hashaju"]).
 return "";
 }
 catch (Exception ex){
+if (htStreams.Contains("_ajuda_c1")) {((IStream)htStreams["_ajuda_c1"]).Close();htStreams.Remove("_ajuda_c1");}
 ShowError(ex,"_ajuda_llegiraju"); return "";}
 }
 /// <summary>

@@ -81,11 +81,13 @@ namespace B4PSQL {
         /// <summary>
         /// Runs the query and puts its result in the table's place: its columns, named as in the
         /// result, numeric ones holding numbers and the rest text, and up to maxRows rows (0 for
-        /// all).
+        /// all), shown as a new table is, with no sort or filter of the old columns.
         /// </summary>
         public void ExecuteTable(DataGrid grid, int maxRows) {
             CEnhancedTable table = (CEnhancedTable)grid;
             using (SQLiteDataReader reader = command.ExecuteReader()) {
+                table.dataTable.DefaultView.RowFilter = "";
+                table.dataTable.DefaultView.Sort = "";
                 table.dataTable.Rows.Clear();
                 table.dataTable.Columns.Clear();
                 table.TableStyles[0].GridColumnStyles.Clear();

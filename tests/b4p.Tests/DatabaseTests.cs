@@ -38,7 +38,9 @@ namespace B4pTests {
                 }
                 AddField(app, "Edat", 1, true);
                 Assert.False(app.Do(() => app.Get<CheckBox>("__definir_chkaltc").Checked || app.Get<CheckBox>("__definir_chkaltc").Enabled));
-                AddField(app, "Tmp", 0, false);
+                AddField(app, "T", 0, false);
+                app.Do(() => app.Get<TextBox>("__definir_textnomcamp").Text = "t");
+                Assert.Contains("Nom de camp incorrecte", app.Ask("__definir_butnoucamp", "OK"));
                 Select(app, "__definir_taulacamps", 2);
                 Assert.Contains("Vols eliminar el camp?", app.Ask("__definir_btnelimcamp", "No"));
                 Assert.Equal(3, Fields(app).Length);
@@ -89,6 +91,10 @@ namespace B4pTests {
                 Assert.Equal(new[] { typeof(string), typeof(double) }, app.Do(() => new[] { grid.dataTable.Columns["Nom"].DataType, grid.dataTable.Columns["Edat"].DataType }));
                 app.Click("__main_imbttbl");
                 app.Click("__main_imbttbl");
+                app.Click("__main_menorden");
+                app.Click("__ordre_btnordre");
+                app.Sub("__main_obrir", file);
+                Assert.Equal(new[] { "Anna,30,1", "Joana,25,3", "Joan Anton,41,4" }, app.Rows());
                 app.Sub("__main_noubase", other);
                 AddField(app, "Ciutat", 0, false);
                 app.Click("__definir_btndeffet");
@@ -120,10 +126,9 @@ namespace B4pTests {
         }
 
         [Fact]
-        public void GuardarComWritesEveryRecordWithItsRowIdAndKeepsFilterAndSort() {
+        public void GuardarComWritesEveryRecordWithItsRowIdOverAnOldFileAndKeepsFilterAndSort() {
             string file = App.MakeBase("tres.b3ud", "Anna", 30, "Joana", 25, "Joan Anton", 41);
-            string copy = Path.Combine(App.Dir, "copia.b3ud");
-            File.Delete(copy);
+            string copy = App.MakeBase("copia.b3ud", "Altre", 1);
             using (App app = new App()) {
                 app.Sub("__main_obrir", file);
                 app.Click("__main_menorden");

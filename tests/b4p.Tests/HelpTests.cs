@@ -54,6 +54,26 @@ namespace B4pTests {
         }
 
         [Fact]
+        public void HelpLinesThatAreBlankShortOrWithoutImageMarkLeaveTheOtherEntriesAsTheyAre() {
+            string language = Path.Combine(App.Dir, "Proves.idi"), help = Path.Combine(App.Dir, "Proves.hl3");
+            File.Copy(Path.Combine(App.Dir, "English.idi"), language, true);
+            string[] lines = File.ReadAllLines(Path.Combine(App.Dir, "English.hl3"));
+            lines[1] = lines[1].Replace("##", "");
+            File.WriteAllLines(help, lines.Take(3).Concat(new[] { "", "44" }).Concat(lines.Skip(3)));
+            try {
+                using (App app = new App("Proves.idi\n\n\n\n\n")) {
+                    app.Click("__main_menaju2");
+                    Assert.Equal("Opens an existing database file (.b3ud).", app.Text("__ajuda_etq1"));
+                    Assert.Equal(new[] { "Save As", "First", "Exit" }, new[] { "__ajuda_etqt3", "__ajuda_etqt5", "__ajuda_etqt19" }.Select(app.Text));
+                    Assert.True(app.Do(() => app.Get<Button>("__ajuda_btim1") == null && app.Get<Button>("__ajuda_btim5") != null && app.Get<Control>("__ajuda_etq14").Height == 44));
+                }
+            } finally {
+                File.Delete(language);
+                File.Delete(help);
+            }
+        }
+
+        [Fact]
         public void AboutShowsTheInfoPanelAndItsLinksStartTheBrowserWithTheirAddresses() {
             string log = Path.GetTempFileName();
             string stubs = App.Dir;
