@@ -447,7 +447,12 @@ namespace Dbasic
                 // lists from the newly opened database on their next use.
                 var__ordre_panfet = "false";
                 var__filtre_panfet = "false";
+                // The new table has no sort or filter, so their flags and the record menus go back
+                // as ImBtnTreuFO leaves them, and Save As puts no earlier sort or filter back.
                 ((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_" + Dbasic.Other.FixRuntimeControlName("ImBtnTreuFO", "main").ToLower(cul)]).Visible = false;
+                var__ordre_ordenat = "false";
+                var__filtre_filtrat = "false";
+                __main_veumenedi("true");
                 this.__main_form1.Text = __dialegarx_getnomsimple(var__main_nombased);
                 var__main_numfila = 0;
                 ((Dbasic.EnhancedControls.CEnhancedTable)htControls["__main_tbl1"]).TableStyles[0].GridColumnStyles["rowid"].Width = (int) (0d * fixX);

@@ -94,6 +94,8 @@ namespace B4pTests {
                 app.Click("__main_menorden");
                 app.Click("__ordre_btnordre");
                 app.Sub("__main_obrir", file);
+                Assert.True(app.Enabled("__main_mennoureg"));
+                app.Sub("__arxb3_guardarcom", file);
                 Assert.Equal(new[] { "Anna,30,1", "Joana,25,3", "Joan Anton,41,4" }, app.Rows());
                 app.Sub("__main_noubase", other);
                 AddField(app, "Ciutat", 0, false);
