@@ -369,8 +369,8 @@ namespace Dbasic
             catch (System.Exception ex)
             {
                 // The filter and sort the flags still name are put back on the view here too.
-                if (this.LCompareEqual( var__filtre_filtrat,  "true" )) ((CEnhancedTable)this.htControls["__main_tbl1"]).dataTable.DefaultView.RowFilter =  var__filtre_frasfilt;
-                if (this.LCompareEqual( var__ordre_ordenat,  "true" )) ((CEnhancedTable)this.htControls["__main_tbl1"]).dataTable.DefaultView.Sort =  var__ordre_frasord;
+                if (this.LCompareEqual( var__filtre_filtrat,  "true" )) { ((CEnhancedTable)this.htControls["__main_tbl1"]).dataTable.DefaultView.RowFilter =  var__filtre_frasfilt; }
+                if (this.LCompareEqual( var__ordre_ordenat,  "true" )) { ((CEnhancedTable)this.htControls["__main_tbl1"]).dataTable.DefaultView.Sort =  var__ordre_frasord; }
                 this.ShowError(ex, "_arxb3_guardarcom");
             return "";
             }

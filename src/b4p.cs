@@ -408,7 +408,7 @@ _linfa = _linfa.Remove(0,Math.Min(2,_linfa.Length));
 if ((_linfa.Length>0 && char.IsLetter(_linfa[0]) && _linfa.IndexOf("=",0)>-1)) { 
  _sep = (_linfa.IndexOf("=",0)).ToString(b4p.cul);
  // A line with no "#" after "=" is read as one whose image is "#", none.
- if (_linfa.IndexOf("#",_linfa.IndexOf("=",0))<0) _linfa = _linfa + "##";
+ if (_linfa.IndexOf("#",_linfa.IndexOf("=",0))<0) { _linfa = _linfa + "##"; };
  // _sep2 is the index just before the first "#" after "=".
  _sep2 = (_linfa.IndexOf("#",(int) (!LCompareEqual(_sep,"") ? double.Parse(_sep, b4p.cul) : 0))-1d).ToString(b4p.cul);
  _clau = this.Other.SubString(_linfa,(int) (0),(int) (!LCompareEqual(_sep,"") ? double.Parse(_sep, b4p.cul) : 0));
