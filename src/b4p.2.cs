@@ -303,12 +303,12 @@ return "";
 	string _idx="";
 	string _nom="";
 	try {
-var__ordre_panfet="true";
 ((Dbasic.EnhancedControls.CEnhancedCombo)htControls["__ordre_combcampso"]).Items.Clear();
 _idx="0";
 {
 // countc is a number kept as a string; empty counts as 0, giving limit -1 and an empty combo.
-// SelectedIndex=0 below then throws on an empty combo and is reported by the catch.
+// SelectedIndex=0 below then throws on an empty combo and is reported by the catch, before the
+// list is marked as filled, so the next modeordr fills it again.
 double limit4 = ((var__camps_countc=="") ? 0d : double.Parse(var__camps_countc,cul))-1d;
 double step4 = 1;
 
@@ -318,6 +318,7 @@ _nom=var__camps_nom[(int)((_idx=="") ? 0d : double.Parse(_idx,cul))];
 };
 };
 ((Dbasic.EnhancedControls.CEnhancedCombo)htControls["_"+Other.FixRuntimeControlName("CombCampsO","ordre").ToLower(cul)]).SelectedIndex=0;
+var__ordre_panfet="true";
 // A refilled field list means no sort is active, so the clear-sort button stays hidden.
 var__ordre_ordenat="false";
 return "";

@@ -806,7 +806,6 @@ namespace Dbasic
         {
             try
             {
-                var__filtre_panfet = "true";
                 ((Dbasic.EnhancedControls.CEnhancedCombo)htControls["__filtre_combcampsf"]).Items.Clear();
                 // The field list is filled from the countc field names, indexes 0 to countc-1. A
                 // null name is shown as an empty entry.
@@ -817,6 +816,7 @@ namespace Dbasic
                     ((Dbasic.EnhancedControls.CEnhancedCombo)htControls["__filtre_combcampsf"]).Items.Add(_c_nom == null ? "" : _c_nom);
                 }
                 ((Dbasic.EnhancedControls.CEnhancedCombo)htControls["_" + Dbasic.Other.FixRuntimeControlName("CombCampsF", "filtre").ToLower(cul)]).SelectedIndex = 0;
+                var__filtre_panfet = "true";
                 var__filtre_filtrat = "false";
                 return "";
             }
