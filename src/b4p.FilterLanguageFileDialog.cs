@@ -4,19 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
 using System.IO;
-using Dbasic.Components;
-using Dbasic.Components.Advanced;
-using Dbasic.Components.Device;
-using Dbasic.Components.Advanced.Device;
-using sqllite2 = System.Data.SQLite;
-using system3 = System;
-using system4 = System.Windows.Forms;
-using system2 = System.Data;
 using Dbasic;
 using Dbasic.EnhancedControls;
-using Dbasic.EnhancedControls.CControls;
-using system_diagnostics = System.Diagnostics;
-using resfinder;
 
 namespace Dbasic
 {
@@ -26,7 +15,6 @@ string __filtre_btnfiltrar_click()
     {
     string _id;
     string _tip;
-    string ret;
 
     try
     {

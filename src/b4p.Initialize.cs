@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Microsoft.WindowsCE.Forms;
 using Dbasic;
 using Dbasic.EnhancedControls;
-using Dbasic.DataBase;
 
 namespace Dbasic
 {

@@ -115,7 +115,6 @@ namespace Dbasic {
 		private string __main_fertbl1(){string var_ret= "";
 		string var__main_c= "";
 		string var__main_tip= "";
-		string var__main_aux5= "";
 		string var__main_ampl= "";
 		double var__main_num2;
 		double var__main_num;
