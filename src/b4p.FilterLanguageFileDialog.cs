@@ -32,10 +32,9 @@ string __filtre_btnfiltrar_click()
     	_id = ((Dbasic.EnhancedControls.CEnhancedCombo)htControls[("__filtre_combcampsf")]).SelectedIndex.ToString(cul);
     	// var__camps_tipus is indexed in step with the field combo. A type of "0" selects the text
     	// (Like) form of the filter, and any other value selects the numeric equality form.
-    	string __f = var__camps_tipus[(int)(_id == ""? 0 : double.Parse(_id, cul))];
+    	_tip = var__camps_tipus[(int)(_id == ""? 0 : double.Parse(_id, cul))];
     	
-    	_tip = __f;
-    	if (LCompareEqual((__f == null ? "": _tip), "0"))
+    	if (LCompareEqual((_tip == null ? "": _tip), "0"))
     		{
     		// The two Like clauses match the text at the start of the value or at the start of any
     		// word after a space. Example: "an" matches "Anna" and "Joan Anton" but not "Joana",

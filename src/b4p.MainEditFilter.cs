@@ -678,7 +678,7 @@ namespace Dbasic
                 // pancre is set before any control is built, so a failure part way through is not
                 // retried by modefilt.
                 var__filtre_pancre = "true";
-                string _c_yname = Dbasic.Other.FixRuntimeControlName("Main.Form1", "filtre").ToLower(cul);
+                string _parent = Dbasic.Other.FixRuntimeControlName("Main.Form1", "filtre").ToLower(cul);
                 Dbasic.EnhancedControls.CEnhancedPanel c_panel = new Dbasic.EnhancedControls.CEnhancedPanel(this);
                 c_panel.name = "_" + Dbasic.Other.FixRuntimeControlName("PanFilt", "filtre").ToLower(cul);
                 // Positioning & Size
@@ -688,31 +688,31 @@ namespace Dbasic
                 c_panel.Height = 270;
                 // Style (default values)
                 c_panel.BackColor = Color.White;
-                ((Control)htControls["_" + _c_yname]).Controls.Add(c_panel);
+                ((Control)htControls["_" + _parent]).Controls.Add(c_panel);
                 // Remove before Add keeps the control table free of duplicate keys when a panel is
                 // built again under the same name.
                 htControls.Remove(c_panel.name); htControls.Add(c_panel.name, c_panel);
                 c_panel.AddEvents();
             
-                _c_yname = Dbasic.Other.FixRuntimeControlName("PanFilt", "filtre").ToLower(cul);
-                Dbasic.EnhancedControls.CEnhancedLabel c_labelx = new Dbasic.EnhancedControls.CEnhancedLabel(this);
-                c_labelx.name = "_" + Dbasic.Other.FixRuntimeControlName("LabTitol", "filtre").ToLower(cul);
+                _parent = Dbasic.Other.FixRuntimeControlName("PanFilt", "filtre").ToLower(cul);
+                Dbasic.EnhancedControls.CEnhancedLabel c_label = new Dbasic.EnhancedControls.CEnhancedLabel(this);
+                c_label.name = "_" + Dbasic.Other.FixRuntimeControlName("LabTitol", "filtre").ToLower(cul);
                 // Positioning & Size
-                c_labelx.Left = 70;
-                c_labelx.Top = 10;
-                c_labelx.Width = 80;
-                c_labelx.Height = 25;
+                c_label.Left = 70;
+                c_label.Top = 10;
+                c_label.Width = 80;
+                c_label.Height = 25;
                 // Style
-                c_labelx.Text = __main_menfilt.Text;
-                c_labelx.BackColor = Color.FromArgb(212, 208, 200);
-                c_labelx.ForeColor = Color.Black;
-                ((Control)htControls["_" + _c_yname]).Controls.Add(c_labelx);
-                htControls.Remove(c_labelx.name); htControls.Add(c_labelx.name, c_labelx);
+                c_label.Text = __main_menfilt.Text;
+                c_label.BackColor = Color.FromArgb(212, 208, 200);
+                c_label.ForeColor = Color.Black;
+                ((Control)htControls["_" + _parent]).Controls.Add(c_label);
+                htControls.Remove(c_label.name); htControls.Add(c_label.name, c_label);
                 ((Dbasic.EnhancedControls.CEnhancedLabel)htControls["_" + Dbasic.Other.FixRuntimeControlName("LabTitol", "filtre").ToLower(cul)]).BackColor = Color.FromArgb(((Dbasic.EnhancedControls.CEnhancedPanel)htControls["_" + Dbasic.Other.FixRuntimeControlName("PanFilt", "filtre").ToLower(cul)]).BackColor.ToArgb());
                 ((Dbasic.EnhancedControls.CEnhancedLabel)htControls["_" + Dbasic.Other.FixRuntimeControlName("LabTitol", "filtre").ToLower(cul)]).Font = new System.Drawing.Font(((Dbasic.EnhancedControls.CEnhancedLabel)htControls["_" + Dbasic.Other.FixRuntimeControlName("LabTitol", "filtre").ToLower(cul)]).Font.Name, 12, ((Dbasic.EnhancedControls.CEnhancedLabel)htControls["_" + Dbasic.Other.FixRuntimeControlName("LabTitol", "filtre").ToLower(cul)]).Font.Style);
             
                 // Positioning & Size
-                _c_yname = Dbasic.Other.FixRuntimeControlName("PanFilt", "filtre").ToLower(cul);
+                _parent = Dbasic.Other.FixRuntimeControlName("PanFilt", "filtre").ToLower(cul);
                 Dbasic.EnhancedControls.CEnhancedCombo c_combo = new Dbasic.EnhancedControls.CEnhancedCombo(this);
                 c_combo.name = "_" + Dbasic.Other.FixRuntimeControlName("combcampsF", "filtre").ToLower(cul);
                 c_combo.Left = 45;
@@ -722,12 +722,12 @@ namespace Dbasic
                 // Style (default values)
                 c_combo.BackColor = Color.White;
                 c_combo.ForeColor = Color.Black;
-                ((Control)htControls["_" + _c_yname]).Controls.Add(c_combo);
+                ((Control)htControls["_" + _parent]).Controls.Add(c_combo);
                 htControls.Remove(c_combo.name); htControls.Add(c_combo.name, c_combo);
                 c_combo.AddEvents();
             
                 // Positioning & Size
-                _c_yname = Dbasic.Other.FixRuntimeControlName("PanFilt", "filtre").ToLower(cul);
+                _parent = Dbasic.Other.FixRuntimeControlName("PanFilt", "filtre").ToLower(cul);
                 Dbasic.EnhancedControls.CEnhancedTextBox c_textbox = new Dbasic.EnhancedControls.CEnhancedTextBox(this);
                 c_textbox.name = "_" + Dbasic.Other.FixRuntimeControlName("Textfilt", "filtre").ToLower(cul);
                 c_textbox.Left = 45;
@@ -738,12 +738,12 @@ namespace Dbasic
                 // Style (default values)
                 c_textbox.BackColor = Color.FromArgb(255, 255, 255);
                 c_textbox.ForeColor = Color.Black;
-                ((Control)htControls["_" + _c_yname]).Controls.Add(c_textbox);
+                ((Control)htControls["_" + _parent]).Controls.Add(c_textbox);
                 htControls.Remove(c_textbox.name); htControls.Add(c_textbox.name, c_textbox);
                 c_textbox.AddEvents();
             
                 // Positioning & Size
-                _c_yname = Dbasic.Other.FixRuntimeControlName("PanFilt", "filtre").ToLower(cul);
+                _parent = Dbasic.Other.FixRuntimeControlName("PanFilt", "filtre").ToLower(cul);
                 Dbasic.EnhancedControls.CEnhancedButton c_button = new Dbasic.EnhancedControls.CEnhancedButton(this);
                 c_button.name = "_" + Dbasic.Other.FixRuntimeControlName("BtnCanc", "filtre").ToLower(cul);
                 c_button.Left = 35;
@@ -754,12 +754,12 @@ namespace Dbasic
                 c_button.Text = __idi4_mot("filtre.btncanc");
                 c_button.BackColor = Color.FromArgb(212, 208, 200);
                 c_button.ForeColor = Color.Black;
-                ((Control)htControls["_" + _c_yname]).Controls.Add(c_button);
+                ((Control)htControls["_" + _parent]).Controls.Add(c_button);
                 htControls.Remove(c_button.name); htControls.Add(c_button.name, c_button);
                 c_button.AddEvents();
             
                 // Positioning & Size
-                _c_yname = Dbasic.Other.FixRuntimeControlName("PanFilt", "filtre").ToLower(cul);
+                _parent = Dbasic.Other.FixRuntimeControlName("PanFilt", "filtre").ToLower(cul);
                 Dbasic.EnhancedControls.CEnhancedButton c_button2 = new Dbasic.EnhancedControls.CEnhancedButton(this);
                 c_button2.name = "_" + Dbasic.Other.FixRuntimeControlName("BtnFiltrar", "filtre").ToLower(cul);
                 c_button2.Left = 145;
@@ -770,12 +770,12 @@ namespace Dbasic
                 c_button2.Text = __idi4_mot("filtre.btnfiltrar");
                 c_button2.BackColor = Color.FromArgb(212, 208, 200);
                 c_button2.ForeColor = Color.Black;
-                ((Control)htControls["_" + _c_yname]).Controls.Add(c_button2);
+                ((Control)htControls["_" + _parent]).Controls.Add(c_button2);
                 htControls.Remove(c_button2.name); htControls.Add(c_button2.name, c_button2);
                 c_button2.AddEvents();
             
                 // Positioning & Size
-                _c_yname = Dbasic.Other.FixRuntimeControlName("PanFilt", "filtre").ToLower(cul);
+                _parent = Dbasic.Other.FixRuntimeControlName("PanFilt", "filtre").ToLower(cul);
                 Dbasic.EnhancedControls.CEnhancedButton c_button3 = new Dbasic.EnhancedControls.CEnhancedButton(this);
                 c_button3.name = "_" + Dbasic.Other.FixRuntimeControlName("BtnDesFiltrar", "filtre").ToLower(cul);
                 c_button3.Left = 145;
@@ -786,7 +786,7 @@ namespace Dbasic
                 c_button3.Text = __idi4_mot("filtre.btndesfiltrar");
                 c_button3.BackColor = Color.FromArgb(212, 208, 200);
                 c_button3.ForeColor = Color.Black;
-                ((Control)htControls["_" + _c_yname]).Controls.Add(c_button3);
+                ((Control)htControls["_" + _parent]).Controls.Add(c_button3);
                 htControls.Remove(c_button3.name); htControls.Add(c_button3.name, c_button3);
                 c_button3.AddEvents();
                 // Only the un-filter button gets a click handler here, wired to DesFiltrar.
@@ -809,11 +809,11 @@ namespace Dbasic
                 ((Dbasic.EnhancedControls.CEnhancedCombo)htControls["__filtre_combcampsf"]).Items.Clear();
                 // The field list is filled from the countc field names, indexes 0 to countc-1. A
                 // null name is shown as an empty entry.
-                double _c_gency = (var__camps_countc == "" ? 0 : double.Parse(var__camps_countc, cul)) - 1;// range
-                for (double _c_genx = 0; _c_genx <= _c_gency; _c_genx += 1)
+                double _last = (var__camps_countc == "" ? 0 : double.Parse(var__camps_countc, cul)) - 1;
+                for (double _i = 0; _i <= _last; _i += 1)
                 {
-                    string _c_nom = var__camps_nom[(int) _c_genx];
-                    ((Dbasic.EnhancedControls.CEnhancedCombo)htControls["__filtre_combcampsf"]).Items.Add(_c_nom == null ? "" : _c_nom);
+                    string _nom = var__camps_nom[(int) _i];
+                    ((Dbasic.EnhancedControls.CEnhancedCombo)htControls["__filtre_combcampsf"]).Items.Add(_nom == null ? "" : _nom);
                 }
                 ((Dbasic.EnhancedControls.CEnhancedCombo)htControls["_" + Dbasic.Other.FixRuntimeControlName("CombCampsF", "filtre").ToLower(cul)]).SelectedIndex = 0;
                 var__filtre_panfet = "true";
