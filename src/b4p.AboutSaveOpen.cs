@@ -91,7 +91,7 @@ namespace Dbasic
                 this.htControls.Add(labVersion.name,labVersion);
                 // The first flag is true and the other three are false. The same call is made for
                 // the user-name label further down.
-                this.__paninfo_formi.SetFontStyle( (Control)this.CEnhancedObject.GetControlStringOrRef("paninfo","LabVersio"),((bool)(bool.Parse( "true".ToLower(cul)))) ,((bool)(bool.Parse( "false".ToLower(cul)))) ,((bool)(bool.Parse( "false".ToLower(cul)))) ,((bool)(bool.Parse( "false".ToLower(cul)))) );
+                this.__paninfo_formi.SetFontStyle( (Control)this.CEnhancedObject.GetControlStringOrRef("paninfo","LabVersio"),true ,false ,false ,false );
                 ((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabVersio", "paninfo").ToLower(cul)]).Font =  new Font (((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabVersio", "paninfo").ToLower(cul)]).Font.Name,(int) 12,((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabVersio", "paninfo").ToLower(cul)]).Font.Style);
                 ((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("Labversio", "paninfo").ToLower(cul)]).BackColor =  System.Drawing.Color.FromArgb((int)((double)((CEnhancedPanel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("PanInfo", "paninfo").ToLower(cul)]).BackColor.ToArgb()));
                 if (this.htControls ["__paninfo_link1"] != ( null )){this.CEnhancedObject.htShemotAzamim.Remove( this.htControls ["__paninfo_link1"]);}
@@ -143,7 +143,7 @@ namespace Dbasic
                 this.htControls.Remove(labUserName.name);
                 this.htControls.Add(labUserName.name,labUserName);
                 ((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabNomUtil", "paninfo").ToLower(cul)]).Font =  new Font (((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabNomUtil", "paninfo").ToLower(cul)]).Font.Name,(int) 10,((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabNomUtil", "paninfo").ToLower(cul)]).Font.Style);
-                this.__paninfo_formi.SetFontStyle( (Control)this.CEnhancedObject.GetControlStringOrRef("paninfo","LabNomUtil"),((bool)(bool.Parse( "true".ToLower(cul)))) ,((bool)(bool.Parse( "false".ToLower(cul)))) ,((bool)(bool.Parse( "false".ToLower(cul)))) ,((bool)(bool.Parse( "false".ToLower(cul)))) );
+                this.__paninfo_formi.SetFontStyle( (Control)this.CEnhancedObject.GetControlStringOrRef("paninfo","LabNomUtil"),true ,false ,false ,false );
                 ((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabNomUtil", "paninfo").ToLower(cul)]).BackColor =  System.Drawing.Color.FromArgb((int)((double)((CEnhancedPanel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("PanInfo", "paninfo").ToLower(cul)]).BackColor.ToArgb()));
                 info1Parent = Dbasic.Other.FixRuntimeControlName("PanInfo", "paninfo").ToLower(cul);
                 labInfo1 = new Dbasic.EnhancedControls.CEnhancedLabel( this );
@@ -212,7 +212,7 @@ namespace Dbasic
                 // builds its address from the same entry, so the two must stay in step.
                 webLanguage = this.__idi4_mot("nomidiweb");
                 this.__paninfo_link2.Text =  "www.valvalio.example/" + webLanguage + "/donate.html";
-                this.__paninfo_link2.Underline = ((bool)(bool.Parse( "false".ToLower(cul))));
+                this.__paninfo_link2.Underline = false;
                 this.__paninfo_link2.FontSize = 8;
                 line2Parent = Dbasic.Other.FixRuntimeControlName("PanInfo", "paninfo").ToLower(cul);
                 labLine2 = new Dbasic.EnhancedControls.CEnhancedLabel( this );
@@ -307,7 +307,7 @@ namespace Dbasic
 
             try
             {
-                ((CEnhancedPanel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("PanInfo", "paninfo").ToLower(cul)]).Visible = ((bool)(bool.Parse( "false".ToLower(cul))));
+                ((CEnhancedPanel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("PanInfo", "paninfo").ToLower(cul)]).Visible = false;
                 return "";
             }
             catch (System.Exception ex)
@@ -326,7 +326,7 @@ namespace Dbasic
 
             try
             {
-            Cursor.Current = (bool.Parse( "true".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default);
+            Cursor.Current = Cursors.WaitCursor;
             // The active filter and sort are cleared before saving so that every row is written,
             // in its stored order, and not just the rows the current view shows. They are put back
             // at the end of this method.
@@ -361,9 +361,9 @@ namespace Dbasic
             {
             ((CEnhancedTable)this.htControls["__main_tbl1"]).dataTable.DefaultView.Sort =  var__ordre_frasord;
             }
-            // bool.Parse("false") always picks Cursors.Default, so this undoes the wait cursor set
-            // at the start. On an exception, ShowError puts the default cursor back.
-            Cursor.Current = (bool.Parse( "false".ToLower(cul)) ? Cursors.WaitCursor : Cursors.Default);
+            // This undoes the wait cursor set at the start. On an exception, ShowError puts the
+            // default cursor back.
+            Cursor.Current = Cursors.Default;
             return "";
             }
             catch (System.Exception ex)

@@ -29,14 +29,14 @@ namespace Dbasic
 				// example, 60 ticks it and 20 clears it.
 				if (((double)(((CEnhancedTable)htControls["__definir_taulacamps"]).GetCell("Height", (int)((var__definir_row == "") ? 0d : Convert.ToDouble(var__definir_row, cul)), false))) > 25)
 				{
-					((CEnhancedCheckBox)htControls["_" + Other.FixRuntimeControlName("ChkAltC", "definir").ToLower(cul)]).Checked = Convert.ToBoolean(Convert.ToString("true", cul).ToLower(cul));
+					((CEnhancedCheckBox)htControls["_" + Other.FixRuntimeControlName("ChkAltC", "definir").ToLower(cul)]).Checked = true;
 				}
 				else
 				{
-					((CEnhancedCheckBox)htControls["_" + Other.FixRuntimeControlName("ChkAltC", "definir").ToLower(cul)]).Checked = Convert.ToBoolean(Convert.ToString("false", cul).ToLower(cul));
+					((CEnhancedCheckBox)htControls["_" + Other.FixRuntimeControlName("ChkAltC", "definir").ToLower(cul)]).Checked = false;
 				}
-				((CEnhancedButton)htControls["__definir_butcanviar"]).Enabled = Convert.ToBoolean(Convert.ToString("true", cul).ToLower(cul));
-				((CEnhancedButton)htControls["__definir_btnelimcamp"]).Enabled = Convert.ToBoolean(Convert.ToString("true", cul).ToLower(cul));
+				((CEnhancedButton)htControls["__definir_butcanviar"]).Enabled = true;
+				((CEnhancedButton)htControls["__definir_btnelimcamp"]).Enabled = true;
 				return "";
 			}
 			catch (Exception ex)
@@ -68,8 +68,8 @@ namespace Dbasic
 					((CEnhancedTable)htControls["__definir_taulacamps"]).dataTable.DefaultView[(int)((var__definir_ccell == "") ? 0d : Convert.ToDouble(var__definir_ccell, cul))].Delete();
 					((CEnhancedTable)htControls["__definir_taulacamps"]).dataTable.AcceptChanges();
 					((ArrayList)htControls["_" + Other.FixRuntimeControlName("ArNomRepes", "definir").ToLower(cul)]).RemoveAt(System.Convert.ToInt32((var__definir_ccell == "") ? "0" : var__definir_ccell, cul));
-					((CEnhancedButton)htControls["__definir_btnelimcamp"]).Enabled = Convert.ToBoolean(Convert.ToString("false", cul).ToLower(cul));
-					((CEnhancedButton)htControls["__definir_butcanviar"]).Enabled = Convert.ToBoolean(Convert.ToString("false", cul).ToLower(cul));
+					((CEnhancedButton)htControls["__definir_btnelimcamp"]).Enabled = false;
+					((CEnhancedButton)htControls["__definir_butcanviar"]).Enabled = false;
 					((CEnhancedTextBox)htControls["__definir_textnomcamp"]).Text = "";
 				}
 				return "";
@@ -84,7 +84,7 @@ namespace Dbasic
 		private string __definir_btndeffet_click(){
 			try
 			{
-				((CEnhancedPanel)htControls["_" + Other.FixRuntimeControlName("FormDefin", "definir").ToLower(cul)]).Visible = Convert.ToBoolean(Convert.ToString("false", cul).ToLower(cul));
+				((CEnhancedPanel)htControls["_" + Other.FixRuntimeControlName("FormDefin", "definir").ToLower(cul)]).Visible = false;
 				// The panel is hidden first in both branches. With no fields defined, no database
 				// is built and only the file menu is re-enabled.
 				if (((DataView)((CEnhancedTable)htControls["_" + Other.FixRuntimeControlName("TaulaCamps", "definir").ToLower(cul)]).dataTable.DefaultView).Count > 0)
@@ -109,7 +109,7 @@ namespace Dbasic
 				}
 				else
 				{
-					__main_menarxiu.Enabled = Convert.ToBoolean(Convert.ToString("true", cul).ToLower(cul));
+					__main_menarxiu.Enabled = true;
 				}
 				return "";
 			}
@@ -345,7 +345,7 @@ namespace Dbasic
 			String var__definir_heigth = "";
 			try
 			{
-				if (Convert.ToString(((CEnhancedCheckBox)htControls["_" + Other.FixRuntimeControlName("ChkAltC", "definir").ToLower(cul)]).Checked, cul).ToLower(cul) == Convert.ToString("true", cul).ToLower(cul))
+				if (Convert.ToString(((CEnhancedCheckBox)htControls["_" + Other.FixRuntimeControlName("ChkAltC", "definir").ToLower(cul)]).Checked, cul).ToLower(cul) == "true".ToLower(cul))
 				{
 					var__definir_heigth = "60";
 				}
@@ -371,12 +371,12 @@ namespace Dbasic
 			{
 				if (LCompareEqual(var__definir_index, "0"))
 				{
-					((CEnhancedCheckBox)htControls["_" + Other.FixRuntimeControlName("ChkAltC", "definir").ToLower(cul)]).Enabled = Convert.ToBoolean(Convert.ToString("true", cul).ToLower(cul));
+					((CEnhancedCheckBox)htControls["_" + Other.FixRuntimeControlName("ChkAltC", "definir").ToLower(cul)]).Enabled = true;
 				}
 				else
 				{
-					((CEnhancedCheckBox)htControls["_" + Other.FixRuntimeControlName("ChkAltC", "definir").ToLower(cul)]).Checked = Convert.ToBoolean(Convert.ToString("false", cul).ToLower(cul));
-					((CEnhancedCheckBox)htControls["_" + Other.FixRuntimeControlName("ChkAltC", "definir").ToLower(cul)]).Enabled = Convert.ToBoolean(Convert.ToString("false", cul).ToLower(cul));
+					((CEnhancedCheckBox)htControls["_" + Other.FixRuntimeControlName("ChkAltC", "definir").ToLower(cul)]).Checked = false;
+					((CEnhancedCheckBox)htControls["_" + Other.FixRuntimeControlName("ChkAltC", "definir").ToLower(cul)]).Enabled = false;
 				}
 				return "";
 			}
@@ -398,14 +398,14 @@ namespace Dbasic
 			double var__definir_ultim;
 			try
 			{
-				if (((((double)(double)(var__definir_n.Length)))).ToString(cul) == Convert.ToString("0", cul))
+				if (((((double)(double)(var__definir_n.Length)))).ToString(cul) == "0")
 				{
-					var__definir_correcte = Convert.ToString("false", cul);
+					var__definir_correcte = "false";
 				}
 				else
 				{
 					// The first character must be a letter.
-					var__definir_correcte = char.IsLetter(var__definir_n[Convert.ToInt32("0", cul)]).ToString(cul).ToLower(cul);
+					var__definir_correcte = char.IsLetter(var__definir_n[0]).ToString(cul).ToLower(cul);
 					// The loop starts at the first character, so the whole-name checks in it also run
 					// for a one-letter name.
 					var__definir_i = "0";
@@ -415,20 +415,20 @@ namespace Dbasic
 						var__definir_lc = Convert.ToString(var__definir_n[Convert.ToInt32((var__definir_i == "" ? 0d : Convert.ToDouble(var__definir_i, cul)))], cul);
 						// Any punctuation character other than the underscore rejects the name.
 						// Once the result is set to false, no later step sets it back to true.
-						if (char.IsPunctuation(var__definir_lc[Convert.ToInt32("0", cul)]).ToString(cul).ToLower(cul) == Convert.ToString("true", cul) && !LCompareEqual(var__definir_lc, "_"))
+						if (char.IsPunctuation(var__definir_lc[0]).ToString(cul).ToLower(cul) == "true" && !LCompareEqual(var__definir_lc, "_"))
 						{
-							var__definir_correcte = Convert.ToString("false", cul);
+							var__definir_correcte = "false";
 						}
 						// "rowid" is compared without regard to case and is rejected.
-						if (Convert.ToString(var__definir_n.ToLower(cul), cul) == Convert.ToString("rowid", cul))
+						if (Convert.ToString(var__definir_n.ToLower(cul), cul) == "rowid")
 						{
-							var__definir_correcte = Convert.ToString("false", cul);
+							var__definir_correcte = "false";
 						}
 						// Names are matched in lowercase against ArNomRepes, so "Name" and "name"
 						// count as duplicates.
 						if (((ArrayList)htControls["_" + Other.FixRuntimeControlName("ArNomRepes", "definir").ToLower(cul)]).IndexOf(Convert.ToString(var__definir_n.ToLower(cul), cul)) > -1)
 						{
-							var__definir_correcte = Convert.ToString("false", cul);
+							var__definir_correcte = "false";
 						}
 						var__definir_i = ((((((double)(double)(var__definir_i == "" ? 0d : Convert.ToDouble(var__definir_i, cul)))) + 1d)).ToString(cul));
 					}
@@ -463,7 +463,7 @@ namespace Dbasic
 				{
 					__paninfo_ferpanel();
 				}
-				((CEnhancedPanel)htControls["_" + Other.FixRuntimeControlName("PanInfo", "paninfo").ToLower(cul)]).Visible = Convert.ToBoolean(Convert.ToString("true", cul).ToLower(cul));
+				((CEnhancedPanel)htControls["_" + Other.FixRuntimeControlName("PanInfo", "paninfo").ToLower(cul)]).Visible = true;
 				((CEnhancedPanel)htControls["_" + Other.FixRuntimeControlName("PanInfo", "paninfo").ToLower(cul)]).BringToFront();
 				return "";
 			}

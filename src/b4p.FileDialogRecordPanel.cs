@@ -311,7 +311,7 @@ namespace Dbasic {
                     // A height over 25 makes the box multiline and scales that height by fixY.
                     // Shorter boxes keep the unscaled height set above.
                     if ((var__pan1_altt == "" ? 0 : double.Parse(var__pan1_altt, cul)) > 25) {
-                        ((CEnhancedTextBox)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__pan1_np, "pan1").ToLower(cul)]).multiline = bool.Parse("true".ToLower(cul));
+                        ((CEnhancedTextBox)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__pan1_np, "pan1").ToLower(cul)]).multiline = true;
                         ((Control)(CEnhancedTextBox)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__pan1_np, "pan1").ToLower(cul)]).Height = (int)((var__pan1_altt == "" ? 0 : double.Parse(var__pan1_altt, cul)) * fixY);
                     }
 

@@ -64,7 +64,7 @@ string __filtre_btnfiltrar_click()
     	__main_modefilt();
     	}
     	
-    	((Dbasic.EnhancedControls.CEnhancedPanel)htControls[("__filtre_panfilt")]).Visible = bool.Parse( "false".ToLower(cul) );
+    	((Dbasic.EnhancedControls.CEnhancedPanel)htControls[("__filtre_panfilt")]).Visible = false;
     	// The row position is reset to 0 because the old position may not exist in the filtered
     	// view.
     	var__main_numfila = 0;
@@ -89,8 +89,8 @@ string __filtre_desfiltrar()
     var__filtre_filtrat = "false";
     var__ordre_ordenat = "false";
     __main_veumenus("true");
-    ((Dbasic.EnhancedControls.CEnhancedPanel)htControls[("_" + Dbasic.Other.FixRuntimeControlName("PanFilt","filtre").ToLower(cul))]).Visible = bool.Parse( "false".ToLower(cul) );
-    ((Dbasic.EnhancedControls.CEnhancedImageButton)htControls[("_" + Dbasic.Other.FixRuntimeControlName("Main.ImBtnTreuFO","filtre").ToLower(cul))]).Visible = bool.Parse( "false".ToLower(cul) );
+    ((Dbasic.EnhancedControls.CEnhancedPanel)htControls[("_" + Dbasic.Other.FixRuntimeControlName("PanFilt","filtre").ToLower(cul))]).Visible = false;
+    ((Dbasic.EnhancedControls.CEnhancedImageButton)htControls[("_" + Dbasic.Other.FixRuntimeControlName("Main.ImBtnTreuFO","filtre").ToLower(cul))]).Visible = false;
     __main_veumenedi("true");
     var__main_numfila = 0;
     __pan1_llegirfila();
@@ -214,7 +214,7 @@ string __idi4_veuidi(string _idi4_opccanc,string _idi4_opctrad,string _idi4_subp
     	__idi4_ferpan();
     	}
     var__idi4_tradinmed = _idi4_opctrad;	
-    ((Dbasic.EnhancedControls.CEnhancedPanel)htControls[("_" + Dbasic.Other.FixRuntimeControlName("PanIdi","idi4").ToLower(cul))]).Visible = bool.Parse( "true".ToLower(cul) );
+    ((Dbasic.EnhancedControls.CEnhancedPanel)htControls[("_" + Dbasic.Other.FixRuntimeControlName("PanIdi","idi4").ToLower(cul))]).Visible = true;
     ((Dbasic.EnhancedControls.CEnhancedButton)htControls[("_" + Dbasic.Other.FixRuntimeControlName("BtnCanc","idi4").ToLower(cul))]).Visible = bool.Parse( _idi4_opccanc.ToLower(cul) );
     ((Dbasic.EnhancedControls.CEnhancedPanel)htControls[("_" + Dbasic.Other.FixRuntimeControlName("PanIdi","idi4").ToLower(cul))]).BringToFront();
     __idi4_actualitpan();
@@ -226,7 +226,7 @@ string __idi4_tancapan()
     {
     try
     {
-    ((Dbasic.EnhancedControls.CEnhancedPanel)htControls[("_" + Dbasic.Other.FixRuntimeControlName("PanIdi","idi4").ToLower(cul))]).Visible = bool.Parse( "false".ToLower(cul) );
+    ((Dbasic.EnhancedControls.CEnhancedPanel)htControls[("_" + Dbasic.Other.FixRuntimeControlName("PanIdi","idi4").ToLower(cul))]).Visible = false;
     return "";
     }
     catch (Exception ee){ ShowError(ee,"_idi4_tancapan");return ""; } 
@@ -296,7 +296,7 @@ string __idi4_canviidi()
     		{
     		((del0)htSubs[("_" + Dbasic.Other.FixRuntimeControlName(var__idi4_subprin,"idi4").ToLower(cul))])();
     		}
-    	((Dbasic.EnhancedControls.CEnhancedPanel)htControls[("_" + Dbasic.Other.FixRuntimeControlName("PanIdi","idi4").ToLower(cul))]).Visible = bool.Parse( "false".ToLower(cul) );
+    	((Dbasic.EnhancedControls.CEnhancedPanel)htControls[("_" + Dbasic.Other.FixRuntimeControlName("PanIdi","idi4").ToLower(cul))]).Visible = false;
     	}
     	
     return "";

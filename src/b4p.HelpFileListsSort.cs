@@ -12,9 +12,9 @@ public partial class b4p {
 	string __ajuda_tancapan() {
 	// Hides the help panel, restores the menus and unchecks the help menu item.
 	try {
-((Dbasic.EnhancedControls.CEnhancedPanel)htControls["__ajuda_panaju"]).Visible=bool.Parse("false".ToLower(cul));
+((Dbasic.EnhancedControls.CEnhancedPanel)htControls["__ajuda_panaju"]).Visible=false;
 __main_veumenus("true");
-__main_menaju2.Checked=bool.Parse("false".ToLower(cul));
+__main_menaju2.Checked=false;
 return "";
 } catch (Exception e) {ShowError(e,"_ajuda_tancapan"); return "";}
 }
@@ -29,9 +29,9 @@ __ajuda_llegiraju(((Object)((Dbasic.EnhancedControls.CEnhancedListBox)htControls
 var__ajuda_idiomact=((Object)((Dbasic.EnhancedControls.CEnhancedListBox)htControls["__ajuda_listbox1"]).Items[(int) (double)((Dbasic.EnhancedControls.CEnhancedListBox)htControls["__ajuda_listbox1"]).SelectedIndex]).ToString();
 __ajuda_feretiq();
 };
-((Dbasic.EnhancedControls.CEnhancedListBox)htControls["__ajuda_listbox1"]).Visible=bool.Parse("false".ToLower(cul));
-((Dbasic.EnhancedControls.CEnhancedButton)htControls["_"+Other.FixRuntimeControlName("BtnOk","ajuda").ToLower(cul)]).Visible=bool.Parse("false".ToLower(cul));
-((Dbasic.EnhancedControls.CEnhancedButton)htControls["_"+Other.FixRuntimeControlName("BtnCanc","ajuda").ToLower(cul)]).Visible=bool.Parse("false".ToLower(cul));
+((Dbasic.EnhancedControls.CEnhancedListBox)htControls["__ajuda_listbox1"]).Visible=false;
+((Dbasic.EnhancedControls.CEnhancedButton)htControls["_"+Other.FixRuntimeControlName("BtnOk","ajuda").ToLower(cul)]).Visible=false;
+((Dbasic.EnhancedControls.CEnhancedButton)htControls["_"+Other.FixRuntimeControlName("BtnCanc","ajuda").ToLower(cul)]).Visible=false;
 return "";
 } catch (Exception e) {ShowError(e,"_ajuda_canviidi"); return "";}
 }
@@ -335,7 +335,7 @@ __ordre_crearordre();
 if (LCompareEqual(var__ordre_panfet,"false")) {
 __ordre_ferord();
 };
-((Dbasic.EnhancedControls.CEnhancedPanel)htControls["__ordre_panord"]).Visible=bool.Parse("true".ToLower(cul));
+((Dbasic.EnhancedControls.CEnhancedPanel)htControls["__ordre_panord"]).Visible=true;
 ((Dbasic.EnhancedControls.CEnhancedButton)htControls["_"+Other.FixRuntimeControlName("BtnDesOrdre","ordre").ToLower(cul)]).Visible=bool.Parse(var__ordre_ordenat.ToLower(cul));
 ((Dbasic.EnhancedControls.CEnhancedPanel)htControls["__ordre_panord"]).BringToFront();
 return "";
@@ -344,7 +344,7 @@ return "";
 //ordre-------------
 	string __ordre_btncanco_click() {
 	try {
-((Dbasic.EnhancedControls.CEnhancedPanel)htControls["__ordre_panord"]).Visible=bool.Parse("false".ToLower(cul));
+((Dbasic.EnhancedControls.CEnhancedPanel)htControls["__ordre_panord"]).Visible=false;
 __main_veumenus("true");
 return "";
 } catch (Exception e) {ShowError(e,"_ordre_btncanco_click"); return "";}
@@ -358,7 +358,7 @@ return "";
 _sort=((Object)((Dbasic.EnhancedControls.CEnhancedCombo)htControls["__ordre_combcampso"]).Items[(int) (double)((Dbasic.EnhancedControls.CEnhancedCombo)htControls["__ordre_combcampso"]).SelectedIndex]).ToString()+" "+((Object)((Dbasic.EnhancedControls.CEnhancedCombo)htControls["__ordre_comtipord"]).Items[(int) (double)((Dbasic.EnhancedControls.CEnhancedCombo)htControls["__ordre_comtipord"]).SelectedIndex]).ToString();
 var__ordre_frasord=_sort;
 ((Dbasic.EnhancedControls.CEnhancedTable)htControls["__main_tbl1"]).dataTable.DefaultView.Sort=_sort;
-((Dbasic.EnhancedControls.CEnhancedPanel)htControls["__ordre_panord"]).Visible=bool.Parse("false".ToLower(cul));
+((Dbasic.EnhancedControls.CEnhancedPanel)htControls["__ordre_panord"]).Visible=false;
 var__ordre_ordenat="true";
 __main_veumenus("true");
 // The filter view is refreshed and the current row reread so the displayed record matches the new
@@ -377,12 +377,12 @@ _sort="";
 var__main_numfila=0d;
 __pan1_llegirfila();
 var__ordre_ordenat="false";
-((Dbasic.EnhancedControls.CEnhancedPanel)htControls["__ordre_panord"]).Visible=bool.Parse("false".ToLower(cul));
+((Dbasic.EnhancedControls.CEnhancedPanel)htControls["__ordre_panord"]).Visible=false;
 __main_veumenus("true");
 // The remove-filter/sort image and edit menu are restored only when no filter is active, since
 // that image also serves the filter.
 if (!LCompareEqual(var__filtre_filtrat,"true")) {
-((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_"+Other.FixRuntimeControlName("Main.ImBtnTreuFO","ordre").ToLower(cul)]).Visible=bool.Parse("false".ToLower(cul));
+((Dbasic.EnhancedControls.CEnhancedImageButton)htControls["_"+Other.FixRuntimeControlName("Main.ImBtnTreuFO","ordre").ToLower(cul)]).Visible=false;
 __main_veumenedi("true");
 };
 return "";

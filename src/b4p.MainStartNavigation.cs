@@ -36,13 +36,13 @@ namespace Dbasic {
 				// All three type branches add the same 40-unit string column. The column type and
 				// width do not depend on the field type.
 				if (((var__arxb3_tip)==null?"":var__arxb3_tip)=="0") {
-					((CEnhancedTable)htControls["__main_tbl1"]).AddCol(typeof(string), ((var__camps_nom[(int)(var__arxb3_c==""?0:(Double.Parse(var__arxb3_c,cul)))])==null?"":(var__camps_nom[(int)(var__arxb3_c==""?0:(Double.Parse(var__arxb3_c,cul)))])), (int)(40*fixX), Boolean.Parse("false".ToLower()));
+					((CEnhancedTable)htControls["__main_tbl1"]).AddCol(typeof(string), ((var__camps_nom[(int)(var__arxb3_c==""?0:(Double.Parse(var__arxb3_c,cul)))])==null?"":(var__camps_nom[(int)(var__arxb3_c==""?0:(Double.Parse(var__arxb3_c,cul)))])), (int)(40*fixX), false);
 				}
 				else if (((var__arxb3_tip)==null?"":var__arxb3_tip)=="1") {
-					((CEnhancedTable)htControls["__main_tbl1"]).AddCol(typeof(string), ((var__camps_nom[(int)(var__arxb3_c==""?0:(Double.Parse(var__arxb3_c,cul)))])==null?"":(var__camps_nom[(int)(var__arxb3_c==""?0:(Double.Parse(var__arxb3_c,cul)))])), (int)(40*fixX), Boolean.Parse("false".ToLower()));
+					((CEnhancedTable)htControls["__main_tbl1"]).AddCol(typeof(string), ((var__camps_nom[(int)(var__arxb3_c==""?0:(Double.Parse(var__arxb3_c,cul)))])==null?"":(var__camps_nom[(int)(var__arxb3_c==""?0:(Double.Parse(var__arxb3_c,cul)))])), (int)(40*fixX), false);
 				}
 				else {
-					((CEnhancedTable)htControls["__main_tbl1"]).AddCol(typeof(string), ((var__camps_nom[(int)(var__arxb3_c==""?0:(Double.Parse(var__arxb3_c,cul)))])==null?"":(var__camps_nom[(int)(var__arxb3_c==""?0:(Double.Parse(var__arxb3_c,cul)))])), (int)(40*fixX), Boolean.Parse("false".ToLower()));
+					((CEnhancedTable)htControls["__main_tbl1"]).AddCol(typeof(string), ((var__camps_nom[(int)(var__arxb3_c==""?0:(Double.Parse(var__arxb3_c,cul)))])==null?"":(var__camps_nom[(int)(var__arxb3_c==""?0:(Double.Parse(var__arxb3_c,cul)))])), (int)(40*fixX), false);
 				}
 				// The double counter advances first, and the string index is then rebuilt from it
 				// with the same culture, so the two stay in step.
@@ -68,7 +68,7 @@ namespace Dbasic {
 			if (htControls["__main_obj1"]!=null) {
 				CEnhancedObject.htShemotAzamim.Remove(htControls["__main_obj1"]);
 			}
-				__main_obj1= new Door.Object(Boolean.Parse("false".ToLower()));
+				__main_obj1= new Door.Object(false);
 			htControls["__main_obj1"]= __main_obj1;
 			CEnhancedObject.htShemotAzamim[__main_obj1]="__main_obj1";
 			if (htControls["__main_forml"]!=null) {
@@ -134,20 +134,20 @@ namespace Dbasic {
 				// of "50" with fixX 1.5 gives a 75-pixel column. A null or empty width gives a
 				// zero-width column.
 				if (((var__main_tip)==null?"":var__main_tip)=="0") {
-					((CEnhancedTable)htControls["__main_tbl1"]).AddCol(typeof(string), ((var__main_sel=var__camps_nom[(int)(var__main_c==""?0:(Double.Parse(var__main_c,cul)))])==null?"":var__main_sel), (int)(((var__main_ampl=var__camps_amplc[(int)(var__main_c==""?0:(Double.Parse(var__main_c,cul)))])==null?0:(Double.Parse(var__main_ampl=="" ? "0": var__main_ampl,cul)))*fixX), Boolean.Parse("false".ToLower()));
+					((CEnhancedTable)htControls["__main_tbl1"]).AddCol(typeof(string), ((var__main_sel=var__camps_nom[(int)(var__main_c==""?0:(Double.Parse(var__main_c,cul)))])==null?"":var__main_sel), (int)(((var__main_ampl=var__camps_amplc[(int)(var__main_c==""?0:(Double.Parse(var__main_c,cul)))])==null?0:(Double.Parse(var__main_ampl=="" ? "0": var__main_ampl,cul)))*fixX), false);
 				}
 				else if (((var__main_tip)==null?"":var__main_tip)=="1") {
-					((CEnhancedTable)htControls["__main_tbl1"]).AddCol(typeof(string), ((var__main_sel=var__camps_nom[(int)(var__main_c==""?0:(Double.Parse(var__main_c,cul)))])==null?"":var__main_sel), (int)(((var__main_ampl=var__camps_amplc[(int)(var__main_c==""?0:(Double.Parse(var__main_c,cul)))])==null?0:(Double.Parse(var__main_ampl=="" ? "0": var__main_ampl,cul)))*fixX), Boolean.Parse("false".ToLower()));
+					((CEnhancedTable)htControls["__main_tbl1"]).AddCol(typeof(string), ((var__main_sel=var__camps_nom[(int)(var__main_c==""?0:(Double.Parse(var__main_c,cul)))])==null?"":var__main_sel), (int)(((var__main_ampl=var__camps_amplc[(int)(var__main_c==""?0:(Double.Parse(var__main_c,cul)))])==null?0:(Double.Parse(var__main_ampl=="" ? "0": var__main_ampl,cul)))*fixX), false);
 				}
 				else {
-					((CEnhancedTable)htControls["__main_tbl1"]).AddCol(typeof(string), ((var__main_sel=var__camps_nom[(int)(var__main_c==""?0:(Double.Parse(var__main_c,cul)))])==null?"":var__main_sel), (int)(((var__main_ampl=var__camps_amplc[(int)(var__main_c==""?0:(Double.Parse(var__main_c,cul)))])==null?0:(Double.Parse(var__main_ampl=="" ? "0": var__main_ampl,cul)))*fixX), Boolean.Parse("false".ToLower()));
+					((CEnhancedTable)htControls["__main_tbl1"]).AddCol(typeof(string), ((var__main_sel=var__camps_nom[(int)(var__main_c==""?0:(Double.Parse(var__main_c,cul)))])==null?"":var__main_sel), (int)(((var__main_ampl=var__camps_amplc[(int)(var__main_c==""?0:(Double.Parse(var__main_c,cul)))])==null?0:(Double.Parse(var__main_ampl=="" ? "0": var__main_ampl,cul)))*fixX), false);
 				}
 				// The counter and its string form must be advanced together, because the array
 				// lookups parse the string, not the double.
 				var__main_num2= var__main_num2+1;
 				var__main_c= (var__main_num2).ToString(cul);
 			}
-			((CEnhancedTable)htControls["__main_tbl1"]).AddCol(typeof(Double), "Rowid", (int)(0*fixX), Boolean.Parse("false".ToLower()));
+			((CEnhancedTable)htControls["__main_tbl1"]).AddCol(typeof(Double), "Rowid", (int)(0*fixX), false);
 		}
 		catch(Exception e) {ShowError(e,
 		"_main_fertbl1");
@@ -375,7 +375,7 @@ namespace Dbasic {
 			htControls.Remove((object)__main_imbtntreufo.name);htControls.Add((object)__main_imbtntreufo.name,__main_imbtntreufo);
 			__main_imbtntreufo.AddEvents();
 			((CEnhancedImageButton)htControls["_"+Dbasic.Other.FixRuntimeControlName("ImBtnTreuFO","main").ToLower(cul)]).MyBitmap = this.Other.GetBitmapFromString(__main_imlistbtn[12]);
-			((CEnhancedImageButton)htControls["_"+Dbasic.Other.FixRuntimeControlName("ImBtnTreuFO","main").ToLower(cul)]).Visible = Boolean.Parse("false".ToLower());
+			((CEnhancedImageButton)htControls["_"+Dbasic.Other.FixRuntimeControlName("ImBtnTreuFO","main").ToLower(cul)]).Visible = false;
 			__main_panfetid = Dbasic.Other.FixRuntimeControlName("panbtn","main").ToLower(cul);
 			CEnhancedImageButton __main_bitbutnou = new CEnhancedImageButton(this);
 			__main_bitbutnou.name = "_"+Dbasic.Other.FixRuntimeControlName("BtnNouReg","main").ToLower(cul);
@@ -490,12 +490,7 @@ namespace Dbasic {
 		/// </summary>
 		private string __main_obrir(string var__main_nom){string var_ret= "";
 		try {
-			if (bool.Parse("true")) {
-				System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
-			}
-			else {
-				System.Windows.Forms.Cursor.Current = Cursors.Default;
-			}
+			System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
 			// A name that does not exist leaves the current base and var__main_nombased unchanged.
 			if (System.IO.File.Exists(System.IO.Path.Combine(b4pdir,var__main_nom)).ToString(cul).ToLower()=="true") {
 				var__main_nombased = var__main_nom;
@@ -505,12 +500,7 @@ namespace Dbasic {
 			// The save dialog is given the open dialog's file name whether or not the open
 			// succeeded.
 			__main_savedialog1.FileName = __main_opendialog1.FileName;
-			if (bool.Parse("false")) {
-				System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
-			}
-			else {
-				System.Windows.Forms.Cursor.Current = Cursors.Default;
-			}
+			System.Windows.Forms.Cursor.Current = Cursors.Default;
 			var_ret= "";
 		}
 		catch(Exception e) {ShowError(e,
@@ -634,8 +624,8 @@ namespace Dbasic {
 		/// Table view hides the form panel and shows bitmap 7 on the toggle button.
 		/// </summary>
 		private string __main_menvtaula_click(){try {
-			__main_panel1.Visible = Boolean.Parse("false".ToLower());
-			((Control)htControls["__main_tbl1"]).Visible = Boolean.Parse("true".ToLower());
+			__main_panel1.Visible = false;
+			((Control)htControls["__main_tbl1"]).Visible = true;
 			((CEnhancedImageButton)htControls["__main_imbttbl"]).MyBitmap = this.Other.GetBitmapFromString(__main_imlistbtn[7]);
 			return "";
 		}
@@ -646,8 +636,8 @@ namespace Dbasic {
 		}
 		
 		private string __main_menvform_click(){try {
-			__main_panel1.Visible = Boolean.Parse("true".ToLower());
-			((Control)htControls["__main_tbl1"]).Visible = Boolean.Parse("false".ToLower());
+			__main_panel1.Visible = true;
+			((Control)htControls["__main_tbl1"]).Visible = false;
 			// The panel is reloaded from the current row because edits made in table view do not
 			// otherwise reach it.
 			__pan1_llegirfila();

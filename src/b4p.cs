@@ -514,7 +514,7 @@ htControls.Remove(__ajuda_panaju.name);htControls.Add(__ajuda_panaju.name,__ajud
 // Any previous Door object is dropped from htShemotAzamim before a new one replaces it, so the
 // name map does not keep stale entries.
 if (htControls["__ajuda_obj1"]!= null){CEnhancedObject.htShemotAzamim.Remove(htControls["__ajuda_obj1"]);}
-__ajuda_obj1=new Door.Object(bool.Parse("false".ToLower(b4p.cul)));htControls["__ajuda_obj1"]=__ajuda_obj1;CEnhancedObject.htShemotAzamim[__ajuda_obj1]="__ajuda_obj1";
+__ajuda_obj1=new Door.Object(false);htControls["__ajuda_obj1"]=__ajuda_obj1;CEnhancedObject.htShemotAzamim[__ajuda_obj1]="__ajuda_obj1";
 // FromControl needs the panel registered above, so it must follow the htControls.Add.
 __ajuda_obj1.FromControl((System.Windows.Forms.Control)CEnhancedObject.GetControlStringOrRef("ajuda", "PanAju"));
 __ajuda_obj1.SetProperty("AutoScroll","true");
@@ -651,16 +651,16 @@ if (LCompareEqual(var__ajuda_idiomact,"")) {
  __ajuda_llegirllistaju(var__ajuda_directori);
  __ajuda_actualitpan();
  }else {
- ((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedButton)htControls["_"+Other.FixRuntimeControlName("BtnOk", "ajuda").ToLower(b4p.cul)]).Visible = bool.Parse("false".ToLower(b4p.cul));
- ((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedButton)htControls["_"+Other.FixRuntimeControlName("BtnCanc", "ajuda").ToLower(b4p.cul)]).Visible = bool.Parse("false".ToLower(b4p.cul));
- ((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedListBox)htControls["_"+Other.FixRuntimeControlName("ListBox1", "ajuda").ToLower(b4p.cul)]).Visible = bool.Parse("false".ToLower(b4p.cul));
+ ((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedButton)htControls["_"+Other.FixRuntimeControlName("BtnOk", "ajuda").ToLower(b4p.cul)]).Visible = false;
+ ((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedButton)htControls["_"+Other.FixRuntimeControlName("BtnCanc", "ajuda").ToLower(b4p.cul)]).Visible = false;
+ ((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedListBox)htControls["_"+Other.FixRuntimeControlName("ListBox1", "ajuda").ToLower(b4p.cul)]).Visible = false;
  };
 ((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedPanel)htControls["__ajuda_panaju"]).BringToFront();
-((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedPanel)htControls["__ajuda_panaju"]).Visible = bool.Parse("true".ToLower(b4p.cul));
+((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedPanel)htControls["__ajuda_panaju"]).Visible = true;
 // Main menus are turned off while the panel is shown, but the help menu is enabled again so help
 // stays reachable.
 __main_veumenus("false");
-__main_menajud.Enabled = bool.Parse("true".ToLower(b4p.cul));
+__main_menajud.Enabled = true;
 
 return "";}
 catch (Exception ex){
