@@ -59,11 +59,10 @@ namespace Dbasic
 			try
 			{
 				var__definir_ccell = Convert.ToString(((CEnhancedTable)htControls["__definir_taulacamps"]).CurrentCell.RowNumber, cul);
-				var__definir_msgaten = Convert.ToString(__idi4_mot("msgaten"), cul);
-				var__definir_missatge = Convert.ToString(__idi4_mot("msgelimcam"), cul);
-				// The dialog result is compared as a number string. "6" is DialogResult.Yes, so
-				// only a Yes answer deletes.
-				if (Convert.ToString((int)(MessageBox.Show(var__definir_missatge, var__definir_msgaten, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)), cul) == "6")
+				var__definir_msgaten = __idi4_mot("msgaten");
+				var__definir_missatge = __idi4_mot("msgelimcam");
+				// Only a Yes answer deletes.
+				if (MessageBox.Show(var__definir_missatge, var__definir_msgaten, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
 				{
 					((CEnhancedTable)htControls["__definir_taulacamps"]).dataTable.DefaultView[(int)((var__definir_ccell == "") ? 0d : Convert.ToDouble(var__definir_ccell, cul))].Delete();
 					((CEnhancedTable)htControls["__definir_taulacamps"]).dataTable.AcceptChanges();
@@ -87,14 +86,14 @@ namespace Dbasic
 				((CEnhancedPanel)htControls["_" + Other.FixRuntimeControlName("FormDefin", "definir").ToLower(cul)]).Visible = false;
 				// The panel is hidden first in both branches. With no fields defined, no database
 				// is built and only the file menu is re-enabled.
-				if (((DataView)((CEnhancedTable)htControls["_" + Other.FixRuntimeControlName("TaulaCamps", "definir").ToLower(cul)]).dataTable.DefaultView).Count > 0)
+				if (((CEnhancedTable)htControls["_" + Other.FixRuntimeControlName("TaulaCamps", "definir").ToLower(cul)]).dataTable.DefaultView.Count > 0)
 				{
 					// Each step depends on the previous one. The field names are gathered, the
 					// database is opened, and the configuration table is created before the main
 					// table's columns are dropped and rebuilt. The main table is created and
 					// opened before its configuration rows are written.
 					__camps_fnomcampsdef();
-					__sqlb3_obrirbase((string)var__main_nombased);
+					__sqlb3_obrirbase(var__main_nombased);
 					__sqlb3_exenovataula("TblConf");
 					__sqlb3_borrcolstblprin();
 					__sqlb3_fercolsprinc();
@@ -345,7 +344,7 @@ namespace Dbasic
 			String var__definir_heigth = "";
 			try
 			{
-				if (Convert.ToString(((CEnhancedCheckBox)htControls["_" + Other.FixRuntimeControlName("ChkAltC", "definir").ToLower(cul)]).Checked, cul).ToLower(cul) == "true".ToLower(cul))
+				if (((CEnhancedCheckBox)htControls["_" + Other.FixRuntimeControlName("ChkAltC", "definir").ToLower(cul)]).Checked)
 				{
 					var__definir_heigth = "60";
 				}
@@ -398,7 +397,7 @@ namespace Dbasic
 			double var__definir_ultim;
 			try
 			{
-				if (((((double)(double)(var__definir_n.Length)))).ToString(cul) == "0")
+				if (var__definir_n.Length == 0)
 				{
 					var__definir_correcte = "false";
 				}
@@ -409,13 +408,13 @@ namespace Dbasic
 					// The loop starts at the first character, so the whole-name checks in it also run
 					// for a one-letter name.
 					var__definir_i = "0";
-					var__definir_ultim = ((double)(var__definir_n.Length)) - 1;
+					var__definir_ultim = var__definir_n.Length - 1;
 					while ((var__definir_i == "" ? 0d : Convert.ToDouble(var__definir_i, cul)) <= var__definir_ultim)
 					{
 						var__definir_lc = Convert.ToString(var__definir_n[Convert.ToInt32((var__definir_i == "" ? 0d : Convert.ToDouble(var__definir_i, cul)))], cul);
 						// Any punctuation character other than the underscore rejects the name.
 						// Once the result is set to false, no later step sets it back to true.
-						if (char.IsPunctuation(var__definir_lc[0]).ToString(cul).ToLower(cul) == "true" && !LCompareEqual(var__definir_lc, "_"))
+						if (char.IsPunctuation(var__definir_lc[0]) && !LCompareEqual(var__definir_lc, "_"))
 						{
 							var__definir_correcte = "false";
 						}
@@ -430,7 +429,7 @@ namespace Dbasic
 						{
 							var__definir_correcte = "false";
 						}
-						var__definir_i = ((((((double)(double)(var__definir_i == "" ? 0d : Convert.ToDouble(var__definir_i, cul)))) + 1d)).ToString(cul));
+						var__definir_i = ((var__definir_i == "" ? 0d : Convert.ToDouble(var__definir_i, cul)) + 1d).ToString(cul);
 					}
 				}
 				return var__definir_correcte;

@@ -312,7 +312,7 @@ namespace Dbasic {
                     // Shorter boxes keep the unscaled height set above.
                     if ((var__pan1_altt == "" ? 0 : double.Parse(var__pan1_altt, cul)) > 25) {
                         ((CEnhancedTextBox)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__pan1_np, "pan1").ToLower(cul)]).multiline = true;
-                        ((Control)(CEnhancedTextBox)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__pan1_np, "pan1").ToLower(cul)]).Height = (int)((var__pan1_altt == "" ? 0 : double.Parse(var__pan1_altt, cul)) * fixY);
+                        ((CEnhancedTextBox)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__pan1_np, "pan1").ToLower(cul)]).Height = (int)((var__pan1_altt == "" ? 0 : double.Parse(var__pan1_altt, cul)) * fixY);
                     }
 
                     var__pan1_fixref1 = Dbasic.Other.FixRuntimeControlName("Main.Panel1", "pan1").ToLower(cul);
@@ -463,7 +463,7 @@ namespace Dbasic {
                     __pan1_prepfila(var__pan1_nomcont, var__pan1_np, var__pan1_t);
                     var__pan1_fixref = "TblPrinc";
                     var__pan1_sevnpf = var__camps_nomprf[(int)(var__pan1_j == "" ? 0 : double.Parse(var__pan1_j, cul))] ?? "";
-                    __sqlb3_afgitemnovfil(var__pan1_fixref, ((Control)(CEnhancedTextBox)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__pan1_sevnpf, "pan1").ToLower(cul)]).Text);
+                    __sqlb3_afgitemnovfil(var__pan1_fixref, ((CEnhancedTextBox)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__pan1_sevnpf, "pan1").ToLower(cul)]).Text);
                     var__pan1_j = (var__pan1_j1 = var__pan1_j1 + 1d).ToString(cul);
                 }
                 __sqlb3_exenovafil("TblPrinc", "");
@@ -505,7 +505,7 @@ namespace Dbasic {
                     var__pan1_sevnom = var__camps_nom[(int)(var__pan1_j == "" ? 0 : double.Parse(var__pan1_j, cul))] ?? "";
                     var__pan1_sevnpf = var__camps_nomprf[(int)(var__pan1_j == "" ? 0 : double.Parse(var__pan1_j, cul))] ?? "";
 
-                    __sqlb3_afgitemcanvfila(var__pan1_fixref, var__pan1_sevnom, ((Control)(CEnhancedTextBox)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__pan1_sevnpf, "pan1").ToLower(cul)]).Text);
+                    __sqlb3_afgitemcanvfila(var__pan1_fixref, var__pan1_sevnom, ((CEnhancedTextBox)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__pan1_sevnpf, "pan1").ToLower(cul)]).Text);
                     var__pan1_j = (var__pan1_j1 = var__pan1_j1 + 1d).ToString(cul);
                 }
                 __sqlb3_execanvfila("TblPrinc", var__pan1_numrowid);
@@ -522,16 +522,16 @@ namespace Dbasic {
                 // Type "1" marks a numeric column. A comma becomes a point, so "3,5" turns into
                 // "3.5", and text that IsNumber rejects is replaced with "0".
                 if (LCompareEqual(var__pan1_t, "1")) {
-                    ((Control)(CEnhancedTextBox)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__pan1_np, "pan1").ToLower(cul)]).Text = ((Control)(CEnhancedTextBox)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__pan1_np, "pan1").ToLower(cul)]).Text.Replace(",", ".");
-                    if (this.Other.IsNumber(((Control)(CEnhancedTextBox)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__pan1_np, "pan1").ToLower(cul)]).Text) == "false") {
-                        ((Control)(CEnhancedTextBox)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__pan1_np, "pan1").ToLower(cul)]).Text = "0";
+                    ((CEnhancedTextBox)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__pan1_np, "pan1").ToLower(cul)]).Text = ((CEnhancedTextBox)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__pan1_np, "pan1").ToLower(cul)]).Text.Replace(",", ".");
+                    if (this.Other.IsNumber(((CEnhancedTextBox)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__pan1_np, "pan1").ToLower(cul)]).Text) == "false") {
+                        ((CEnhancedTextBox)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__pan1_np, "pan1").ToLower(cul)]).Text = "0";
                     }
                 } else {
-                    ((Control)(CEnhancedTextBox)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__pan1_np, "pan1").ToLower(cul)]).Text = ((CEnhancedTextBox)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__pan1_np, "pan1").ToLower(cul)]).Text.Replace("'", '`'.ToString(cul));
-                    ((Control)(CEnhancedTextBox)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__pan1_np, "pan1").ToLower(cul)]).Text = ((CEnhancedTextBox)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__pan1_np, "pan1").ToLower(cul)]).Text.Replace("*", '¤'.ToString(cul));
+                    ((CEnhancedTextBox)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__pan1_np, "pan1").ToLower(cul)]).Text = ((CEnhancedTextBox)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__pan1_np, "pan1").ToLower(cul)]).Text.Replace("'", '`'.ToString(cul));
+                    ((CEnhancedTextBox)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__pan1_np, "pan1").ToLower(cul)]).Text = ((CEnhancedTextBox)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__pan1_np, "pan1").ToLower(cul)]).Text.Replace("*", '¤'.ToString(cul));
                 }
 
-                ((CEnhancedTable)htControls["__main_tbl1"]).SetCell(var__pan1_n, (int)var__main_numfila, ((Control)(CEnhancedTextBox)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__pan1_np, "pan1").ToLower(cul)]).Text);
+                ((CEnhancedTable)htControls["__main_tbl1"]).SetCell(var__pan1_n, (int)var__main_numfila, ((CEnhancedTextBox)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__pan1_np, "pan1").ToLower(cul)]).Text);
 
                 return "";
             } catch (Exception ex) {

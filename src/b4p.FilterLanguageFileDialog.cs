@@ -262,7 +262,7 @@ string __idi4_llegirllistidi(string _idi4_directori)
     ((System.Collections.ArrayList)htControls[("_" + Dbasic.Other.FixRuntimeControlName("ArLIdi","idi4").ToLower(cul))]).Clear();
     // FileSearch fills the list under the key "__idi4_arlidi" with the paths of the *.idi files in
     // the directory.
-    Other.FileSearch("__idi4_arlidi",_idi4_directori,"*.idi").ToString(cul);
+    Other.FileSearch("__idi4_arlidi",_idi4_directori,"*.idi");
     _i = "0";
     for(double __c=(_i == ""? 0 : double.Parse(_i, cul));__c <= ((System.Collections.ArrayList)htControls[("__idi4_arlidi")]).Count - 1;__c = __c + 1)
     	{
@@ -323,10 +323,10 @@ string __idi4_llegiridi(string _idi4_nomidi)
     	
     // "Ver123" is a version entry inside the controls section. It is copied out and removed so
     // that the caption loop never treats it as a control name.
-    if (((Dbasic.EnhancedControls.CEnhancedHashtable)htControls[("_" + Dbasic.Other.FixRuntimeControlName("HshTContr","idi4").ToLower(cul))]).Contains("Ver123").ToString(cul).ToLower(cul) == "true" ) 
+    if (((Dbasic.EnhancedControls.CEnhancedHashtable)htControls[("_" + Dbasic.Other.FixRuntimeControlName("HshTContr","idi4").ToLower(cul))]).Contains("Ver123")) 
     	{
     	var__idi4_versioidi = ((Dbasic.EnhancedControls.CEnhancedHashtable)htControls[("_" + Dbasic.Other.FixRuntimeControlName("HshTContr","idi4").ToLower(cul))]).Item("Ver123");
-    	((Dbasic.EnhancedControls.CEnhancedHashtable)htControls[("_" + Dbasic.Other.FixRuntimeControlName("HshTContr","idi4").ToLower(cul))]).Remove("Ver123").ToString(cul).ToLower(cul);
+    	((Dbasic.EnhancedControls.CEnhancedHashtable)htControls[("_" + Dbasic.Other.FixRuntimeControlName("HshTContr","idi4").ToLower(cul))]).Remove("Ver123");
     	}
     	
     	return "";
@@ -356,7 +356,7 @@ string __idi4_llegirhash(string _idi4_nomhs,string _idi4_m)
     	{
     	// Only lines that start with a letter and contain "=" become entries, so blank lines and
     	// lines with another leading character are skipped.
-    	if ( _lin.Length > 0 && char.IsLetter(_lin[0].ToString(cul)[0]).ToString(cul).ToLower(cul).ToLower(cul) == "true" && _lin.IndexOf("=",0) > -1 )
+    	if ( _lin.Length > 0 && char.IsLetter(_lin[0]) && _lin.IndexOf("=",0) > -1 )
     		{
     		_c = _lin.IndexOf("=",0).ToString(cul);
     		// The key is the text before the first "=", and the value is everything after it,
@@ -511,7 +511,7 @@ string __dialegarx_obrirnodlg(string _dialegarx_n)
     {
     // Existence is checked against b4pdir combined with the name, but the callback receives the
     // name as given. Path.Combine returns a rooted name unchanged.
-    if ( System.IO.File.Exists(System.IO.Path.Combine(b4pdir,_dialegarx_n)).ToString(cul).ToLower(cul) == "true" )
+    if ( System.IO.File.Exists(System.IO.Path.Combine(b4pdir,_dialegarx_n)) )
     	{
     	var__dialegarx_nomarx = _dialegarx_n;
     	((del1)htSubs[("_" + Dbasic.Other.FixRuntimeControlName(var__dialegarx_obrsub,"dialegarx").ToLower(cul))])(var__dialegarx_nomarx);

@@ -25,8 +25,8 @@ return "";
 if(((Dbasic.EnhancedControls.CEnhancedListBox)htControls["__ajuda_listbox1"]).SelectedIndex>-1d) {
 // The chosen list entry is the language name; its help file is that name plus ".hl3". The language
 // is stored only after the file is read, and labels are rebuilt from it.
-__ajuda_llegiraju(((Object)((Dbasic.EnhancedControls.CEnhancedListBox)htControls["__ajuda_listbox1"]).Items[(int) (double)((Dbasic.EnhancedControls.CEnhancedListBox)htControls["__ajuda_listbox1"]).SelectedIndex]).ToString()+".hl3");
-var__ajuda_idiomact=((Object)((Dbasic.EnhancedControls.CEnhancedListBox)htControls["__ajuda_listbox1"]).Items[(int) (double)((Dbasic.EnhancedControls.CEnhancedListBox)htControls["__ajuda_listbox1"]).SelectedIndex]).ToString();
+__ajuda_llegiraju(((Dbasic.EnhancedControls.CEnhancedListBox)htControls["__ajuda_listbox1"]).Items[((Dbasic.EnhancedControls.CEnhancedListBox)htControls["__ajuda_listbox1"]).SelectedIndex].ToString()+".hl3");
+var__ajuda_idiomact=((Dbasic.EnhancedControls.CEnhancedListBox)htControls["__ajuda_listbox1"]).Items[((Dbasic.EnhancedControls.CEnhancedListBox)htControls["__ajuda_listbox1"]).SelectedIndex].ToString();
 __ajuda_feretiq();
 };
 ((Dbasic.EnhancedControls.CEnhancedListBox)htControls["__ajuda_listbox1"]).Visible=false;
@@ -140,7 +140,7 @@ _first = ((StreamReader)htStreams["_gestfiles_c1"]).ReadLine();
 // also ends the read and is not added.
 _line = _first==null ? "@eof@" : _first;
 while (!LCompareEqual(_line,"@eof@")) {
-((ArrayList)htControls["_"+Other.FixRuntimeControlName(var__gestfiles_nomarl,"gestfiles").ToLower(cul)]).Add((Object)(_line));
+((ArrayList)htControls["_"+Other.FixRuntimeControlName(var__gestfiles_nomarl,"gestfiles").ToLower(cul)]).Add(_line);
 if ((_next = ((StreamReader)htStreams["_gestfiles_c1"]).ReadLine()) != null) {
 _line = _next;
 }
@@ -355,7 +355,7 @@ return "";
 	try {
 // Builds "field direction" for DataView.Sort, kept in frasord so Save As can put it back. A field
 // name containing spaces would not be bracketed here.
-_sort=((Object)((Dbasic.EnhancedControls.CEnhancedCombo)htControls["__ordre_combcampso"]).Items[(int) (double)((Dbasic.EnhancedControls.CEnhancedCombo)htControls["__ordre_combcampso"]).SelectedIndex]).ToString()+" "+((Object)((Dbasic.EnhancedControls.CEnhancedCombo)htControls["__ordre_comtipord"]).Items[(int) (double)((Dbasic.EnhancedControls.CEnhancedCombo)htControls["__ordre_comtipord"]).SelectedIndex]).ToString();
+_sort=((Dbasic.EnhancedControls.CEnhancedCombo)htControls["__ordre_combcampso"]).Items[((Dbasic.EnhancedControls.CEnhancedCombo)htControls["__ordre_combcampso"]).SelectedIndex].ToString()+" "+((Dbasic.EnhancedControls.CEnhancedCombo)htControls["__ordre_comtipord"]).Items[((Dbasic.EnhancedControls.CEnhancedCombo)htControls["__ordre_comtipord"]).SelectedIndex].ToString();
 var__ordre_frasord=_sort;
 ((Dbasic.EnhancedControls.CEnhancedTable)htControls["__main_tbl1"]).dataTable.DefaultView.Sort=_sort;
 ((Dbasic.EnhancedControls.CEnhancedPanel)htControls["__ordre_panord"]).Visible=false;

@@ -164,19 +164,18 @@ namespace Dbasic
         }
         private string __main_btnelimregclk()
         {
-            string _t_gentitol = "";
-            string _t_genfrase = "";
+            string _titol = "";
+            string _frase = "";
             string functionReturnValue = "";
             try
             {
                 if (((Dbasic.EnhancedControls.CEnhancedTable)htControls["__main_tbl1"]).dataTable.DefaultView.Count > 0)
                 {
-                    _t_gentitol = __idi4_mot("msgaten");
-                    _t_genfrase = __idi4_mot("msgvolesborreg");
-                    // MessageBox.Show returns a DialogResult, and it is compared here as its
-                    // integer text. "6" is DialogResult.Yes, so only a Yes answer deletes the
-                    // record. No or closing the box leaves the database and the grid unchanged.
-                    if (((int) MessageBox.Show(_t_genfrase, _t_gentitol, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)).ToString(cul) == "6")
+                    _titol = __idi4_mot("msgaten");
+                    _frase = __idi4_mot("msgvolesborreg");
+                    // Only a Yes answer deletes the record. No or closing the box leaves the
+                    // database and the grid unchanged.
+                    if (MessageBox.Show(_frase, _titol, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     {
                         // The delete runs in a fixed order. The row is first removed from TblPrinc
                         // by its Rowid, read through the current view position. Only then is it
@@ -544,7 +543,7 @@ namespace Dbasic
                 // A language file found in b4pdir is loaded and applied at once. If it is missing,
                 // the menus are locked and the language chooser opens, with Main.TraducIni as the
                 // step to run after a choice.
-                if (System.IO.File.Exists(System.IO.Path.Combine(b4pdir, var__idi4_idiomact)).ToString().ToLower(cul).ToLower(cul) == "true")
+                if (System.IO.File.Exists(System.IO.Path.Combine(b4pdir, var__idi4_idiomact)))
                 {
                     __idi4_llegiridi(var__idi4_idiomact);
                     __idi4_traducontr();

@@ -492,7 +492,7 @@ namespace Dbasic {
 		try {
 			System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
 			// A name that does not exist leaves the current base and var__main_nombased unchanged.
-			if (System.IO.File.Exists(System.IO.Path.Combine(b4pdir,var__main_nom)).ToString(cul).ToLower()=="true") {
+			if (System.IO.File.Exists(System.IO.Path.Combine(b4pdir,var__main_nom))) {
 				var__main_nombased = var__main_nom;
 				__arxb3_obrir(var__main_nom);
 				__main_iniciarbase();

@@ -16,7 +16,7 @@ __sqlb3_cmd.CommandText = ("Select " + ((Dbasic.EnhancedControls.CEnhancedHashta
 __sqlb3_cmd.ExecuteTable(((DataGrid)(CEnhancedObject.GetControlStringOrRef("sqlb3", var__sqlb3_nomtable))), 0);
 var__sqlb3_fras = "1";
 if (LCompareEqual(var__sqlb3_rwcol ,  "true")) {var__sqlb3_fras = "2";}  var__sqlb3_numc = "0";
-var__sqlb3_nombcols = ((System.Data.InternalDataCollectionBase)(((Dbasic.EnhancedControls.CEnhancedTable)(htControls[("_" + Dbasic.Other.FixRuntimeControlName(var__sqlb3_nomtable, "sqlb3").ToLower(cul))])).dataTable.Columns)).Count - (var__sqlb3_fras == "" ? 0 : double.Parse(var__sqlb3_fras, cul));
+var__sqlb3_nombcols = ((Dbasic.EnhancedControls.CEnhancedTable)(htControls[("_" + Dbasic.Other.FixRuntimeControlName(var__sqlb3_nomtable, "sqlb3").ToLower(cul))])).dataTable.Columns.Count - (var__sqlb3_fras == "" ? 0 : double.Parse(var__sqlb3_fras, cul));
 var__sqlb3_ncol = var__sqlb3_numc == "" ? 0 : double.Parse(var__sqlb3_numc, cul);
 while (var__sqlb3_ncol<=var__sqlb3_nombcols)
 {
@@ -35,7 +35,7 @@ var__sqlb3_colnom = this.Other.SubString(var__sqlb3_colnom, 0, (int)(var__sqlb3_
 return _sqlb3_obrirtaula;
 }
 private string __sqlb3_initaula(string var__sqlb3_nomtaula) { try { __sqlb3_ferhashtab(var__sqlb3_nomtaula);  return ""; } catch (Exception e){ ShowError(e, "_sqlb3_initaula"); } return "";}
-private string __sqlb3_ferhashtab(string var__sqlb3_nomtaula) { Dbasic.EnhancedControls.CEnhancedHashtable var__sqlb3_nhs;string _sqlb3_ferhashtab;try { if (((Dbasic.EnhancedControls.CEnhancedHashtable)(htControls[("_" + Dbasic.Other.FixRuntimeControlName("NomTaules", "sqlb3").ToLower(cul))])).Contains((object)(var__sqlb3_nomtaula)).ToString(cul) == "false") {   var__sqlb3_nhs = new Dbasic.EnhancedControls.CEnhancedHashtable("_" + Dbasic.Other.FixRuntimeControlName(("Hs" + var__sqlb3_nomtaula), "sqlb3").ToLower(cul));
+private string __sqlb3_ferhashtab(string var__sqlb3_nomtaula) { Dbasic.EnhancedControls.CEnhancedHashtable var__sqlb3_nhs;string _sqlb3_ferhashtab;try { if (!((Dbasic.EnhancedControls.CEnhancedHashtable)(htControls[("_" + Dbasic.Other.FixRuntimeControlName("NomTaules", "sqlb3").ToLower(cul))])).Contains(var__sqlb3_nomtaula)) {   var__sqlb3_nhs = new Dbasic.EnhancedControls.CEnhancedHashtable("_" + Dbasic.Other.FixRuntimeControlName(("Hs" + var__sqlb3_nomtaula), "sqlb3").ToLower(cul));
 htControls.Remove(var__sqlb3_nhs.propName);
 htControls.Add(var__sqlb3_nhs.propName , var__sqlb3_nhs);
 ((Dbasic.EnhancedControls.CEnhancedHashtable)(htControls[("_" + Dbasic.Other.FixRuntimeControlName("NomTaules", "sqlb3").ToLower(cul))])).AddOrUpdate(var__sqlb3_nomtaula,"Fet");

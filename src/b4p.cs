@@ -365,7 +365,7 @@ Dbasic.EnhancedControls.CEnhancedHashtable ___ajuda_hashaju = null;
 ___ajuda_hashaju=new Dbasic.EnhancedControls.CEnhancedHashtable("_"+Other.FixRuntimeControlName("HashAju", "ajuda").ToLower(b4p.cul));
 // Remove before Add keeps htControls.Add from throwing when the hashtable is created again under
 // the same name.
-htControls.Remove((Object)(___ajuda_hashaju.propName));htControls.Add((Object)(___ajuda_hashaju.propName), (Object)(___ajuda_hashaju));
+htControls.Remove(___ajuda_hashaju.propName);htControls.Add(___ajuda_hashaju.propName, ___ajuda_hashaju);
 var__ajuda_hashfet = "true";
 return "";
 }
@@ -440,7 +440,7 @@ if (htStreams.Contains("_ajuda_c1")) {
 // as a help entry.
 if (((Dbasic.EnhancedControls.CEnhancedHashtable)htControls["__ajuda_hashaju"]).Contains("Ver123")) { 
  var__ajuda_versioaju = ((Dbasic.EnhancedControls.CEnhancedHashtable)htControls["__ajuda_hashaju"]).Item("Ver123");
- ((Dbasic.EnhancedControls.CEnhancedHashtable)htControls["__ajuda_hashaju"]).Remove("Ver123").ToString(b4p.cul).ToLower(b4p.cul);
+ ((Dbasic.EnhancedControls.CEnhancedHashtable)htControls["__ajuda_hashaju"]).Remove("Ver123");
  };
 return "";
 }
@@ -467,7 +467,7 @@ _i = "0";
 _len = ((System.Collections.ArrayList)htControls["__ajuda_arliaju"]).Count-1;
 _count = (!LCompareEqual(_i,"") ? double.Parse(_i, b4p.cul) : 0);
 while (_count<=_len) {
- ((System.Collections.ArrayList)htControls["__ajuda_arliaju"])[(int) (!LCompareEqual(_i,"") ? double.Parse(_i, b4p.cul) : 0)] = (Object)(System.IO.Path.GetFileName(((System.Collections.ArrayList)htControls["__ajuda_arliaju"])[(int) (!LCompareEqual(_i,"") ? double.Parse(_i, b4p.cul) : 0)].ToString()).Replace(".hl3",""));
+ ((System.Collections.ArrayList)htControls["__ajuda_arliaju"])[(int) (!LCompareEqual(_i,"") ? double.Parse(_i, b4p.cul) : 0)] = System.IO.Path.GetFileName(((System.Collections.ArrayList)htControls["__ajuda_arliaju"])[(int) (!LCompareEqual(_i,"") ? double.Parse(_i, b4p.cul) : 0)].ToString()).Replace(".hl3","");
  _count = (_count+1);
  _i = ((!LCompareEqual(_i,"") ? double.Parse(_i, b4p.cul) : 0)+1).ToString(b4p.cul);
  }
@@ -615,7 +615,7 @@ _i = "0";
 _len = ((System.Collections.ArrayList)htControls["__ajuda_arliaju"]).Count-1;
 _count = (!LCompareEqual(_i,"") ? double.Parse(_i, b4p.cul) : 0);
 while (_count<=_len) {
- ((Dbasic.EnhancedControls.CEnhancedListBox)htControls["__ajuda_listbox1"]).Items.Add((Object)(((System.Collections.ArrayList)htControls["__ajuda_arliaju"])[(int) (!LCompareEqual(_i,"") ? double.Parse(_i, b4p.cul) : 0)].ToString()));
+ ((Dbasic.EnhancedControls.CEnhancedListBox)htControls["__ajuda_listbox1"]).Items.Add(((System.Collections.ArrayList)htControls["__ajuda_arliaju"])[(int) (!LCompareEqual(_i,"") ? double.Parse(_i, b4p.cul) : 0)].ToString());
  _count = (_count+1);
  _i = ((!LCompareEqual(_i,"") ? double.Parse(_i, b4p.cul) : 0)+1).ToString(b4p.cul);
  }
@@ -651,12 +651,12 @@ if (LCompareEqual(var__ajuda_idiomact,"")) {
  __ajuda_llegirllistaju(var__ajuda_directori);
  __ajuda_actualitpan();
  }else {
- ((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedButton)htControls["_"+Other.FixRuntimeControlName("BtnOk", "ajuda").ToLower(b4p.cul)]).Visible = false;
- ((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedButton)htControls["_"+Other.FixRuntimeControlName("BtnCanc", "ajuda").ToLower(b4p.cul)]).Visible = false;
- ((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedListBox)htControls["_"+Other.FixRuntimeControlName("ListBox1", "ajuda").ToLower(b4p.cul)]).Visible = false;
+ ((Dbasic.EnhancedControls.CEnhancedButton)htControls["_"+Other.FixRuntimeControlName("BtnOk", "ajuda").ToLower(b4p.cul)]).Visible = false;
+ ((Dbasic.EnhancedControls.CEnhancedButton)htControls["_"+Other.FixRuntimeControlName("BtnCanc", "ajuda").ToLower(b4p.cul)]).Visible = false;
+ ((Dbasic.EnhancedControls.CEnhancedListBox)htControls["_"+Other.FixRuntimeControlName("ListBox1", "ajuda").ToLower(b4p.cul)]).Visible = false;
  };
-((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedPanel)htControls["__ajuda_panaju"]).BringToFront();
-((System.Windows.Forms.Control)(Dbasic.EnhancedControls.CEnhancedPanel)htControls["__ajuda_panaju"]).Visible = true;
+((Dbasic.EnhancedControls.CEnhancedPanel)htControls["__ajuda_panaju"]).BringToFront();
+((Dbasic.EnhancedControls.CEnhancedPanel)htControls["__ajuda_panaju"]).Visible = true;
 // Main menus are turned off while the panel is shown, but the help menu is enabled again so help
 // stays reachable.
 __main_veumenus("false");
