@@ -60,7 +60,7 @@ namespace Dbasic
                 // The reverse map links the object back to its key name. It is filled in alongside
                 // htControls, and the link objects below follow the same pattern.
                 this.CEnhancedObject.htShemotAzamim[ this.__paninfo_formi ] = "__paninfo_formi";;
-                ((CEnhancedPanel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("PanInfo", "paninfo").ToLower(cul)]).BackColor =  System.Drawing.Color.FromArgb((int)(255),(int)(255),(int)(255));
+                ((CEnhancedPanel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("PanInfo", "paninfo").ToLower(cul)]).BackColor =  System.Drawing.Color.FromArgb(255, 255, 255);
                 imageParent = Dbasic.Other.FixRuntimeControlName("PanInfo", "paninfo").ToLower(cul);
                 imgLogo = new Dbasic.EnhancedControls.CEnhancedImage( this );
                 imgLogo.name = "_" + Dbasic.Other.FixRuntimeControlName("ImagPanI", "paninfo").ToLower(cul);
@@ -74,7 +74,7 @@ namespace Dbasic
                 this.htControls.Remove(imgLogo.name);
                 this.htControls.Add(imgLogo.name,imgLogo);
                 imgLogo.AddEvents();
-                ((CEnhancedImage)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("ImagPanI", "paninfo").ToLower(cul)]).MyBitmap = this.Other.GetBitmapFromString( __main_imlistbtn[(int)( 11 - 0 )]);
+                ((CEnhancedImage)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("ImagPanI", "paninfo").ToLower(cul)]).MyBitmap = this.Other.GetBitmapFromString( __main_imlistbtn[11]);
                 ((CEnhancedImage)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("ImagPanI", "paninfo").ToLower(cul)]).MyImageMode = "cstretchimage";
                 versionParent = Dbasic.Other.FixRuntimeControlName("PanInfo", "paninfo").ToLower(cul);
                 labVersion = new Dbasic.EnhancedControls.CEnhancedLabel( this );
@@ -84,7 +84,7 @@ namespace Dbasic
                 labVersion.Width = 200;
                 labVersion.Height = 25;
                 labVersion.Text = "B3UtilData" + "   "  + "Ver 1.0 ";
-                labVersion.BackColor =  System.Drawing.Color.FromArgb((int)(212),(int)(208),(int)(200));
+                labVersion.BackColor =  System.Drawing.Color.FromArgb(212, 208, 200);
                 labVersion.ForeColor =  System.Drawing.Color.Black;
                 ((Control)this.htControls["_"  + versionParent]).Controls.Add((Control)labVersion);
                 this.htControls.Remove(labVersion.name);
@@ -92,8 +92,8 @@ namespace Dbasic
                 // The first flag is true and the other three are false. The same call is made for
                 // the user-name label further down.
                 this.__paninfo_formi.SetFontStyle( (Control)this.CEnhancedObject.GetControlStringOrRef("paninfo","LabVersio"),true ,false ,false ,false );
-                ((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabVersio", "paninfo").ToLower(cul)]).Font =  new Font (((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabVersio", "paninfo").ToLower(cul)]).Font.Name,(int) 12,((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabVersio", "paninfo").ToLower(cul)]).Font.Style);
-                ((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("Labversio", "paninfo").ToLower(cul)]).BackColor =  System.Drawing.Color.FromArgb((int)((double)((CEnhancedPanel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("PanInfo", "paninfo").ToLower(cul)]).BackColor.ToArgb()));
+                ((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabVersio", "paninfo").ToLower(cul)]).Font =  new Font (((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabVersio", "paninfo").ToLower(cul)]).Font.Name,12,((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabVersio", "paninfo").ToLower(cul)]).Font.Style);
+                ((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("Labversio", "paninfo").ToLower(cul)]).BackColor =  System.Drawing.Color.FromArgb(((CEnhancedPanel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("PanInfo", "paninfo").ToLower(cul)]).BackColor.ToArgb());
                 if (this.htControls ["__paninfo_link1"] != ( null )){this.CEnhancedObject.htShemotAzamim.Remove( this.htControls ["__paninfo_link1"]);}
                 this.__paninfo_link1 =  new LinkLabel.LinkLabel( (Control)this.CEnhancedObject.GetControlStringOrRef("paninfo","PanInfo"), (int)( 90.0 * fixY), (int)( 25.0 * fixX), (int)(200.0 * fixX), (int)(30.0 * fixY)  );
                 this.htControls ["__paninfo_link1"] = this.__paninfo_link1 ;
@@ -109,13 +109,13 @@ namespace Dbasic
                 labMail.Width = 190;
                 labMail.Height = 21;
                 labMail.Text = "contact@ValvaLio.example";
-                labMail.BackColor =  System.Drawing.Color.FromArgb((int)(212),(int)(208),(int)(200));
+                labMail.BackColor =  System.Drawing.Color.FromArgb(212, 208, 200);
                 labMail.ForeColor =  System.Drawing.Color.Black;
                 ((Control)this.htControls["_"  + mailParent]).Controls.Add((Control)labMail);
                 this.htControls.Remove(labMail.name);
                 this.htControls.Add(labMail.name,labMail);
-                ((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabMail", "paninfo").ToLower(cul)]).BackColor =  System.Drawing.Color.FromArgb((int)((double)((CEnhancedPanel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("PanInfo", "paninfo").ToLower(cul)]).BackColor.ToArgb()));
-                ((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabMail", "paninfo").ToLower(cul)]).Font =  new Font (((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabMail", "paninfo").ToLower(cul)]).Font.Name,(int) 11,((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabMail", "paninfo").ToLower(cul)]).Font.Style);
+                ((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabMail", "paninfo").ToLower(cul)]).BackColor =  System.Drawing.Color.FromArgb(((CEnhancedPanel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("PanInfo", "paninfo").ToLower(cul)]).BackColor.ToArgb());
+                ((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabMail", "paninfo").ToLower(cul)]).Font =  new Font (((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabMail", "paninfo").ToLower(cul)]).Font.Name,11,((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabMail", "paninfo").ToLower(cul)]).Font.Style);
                 lineParent = Dbasic.Other.FixRuntimeControlName("PanInfo", "paninfo").ToLower(cul);
                 labLine = new Dbasic.EnhancedControls.CEnhancedLabel( this );
                 labLine.name = "_" + Dbasic.Other.FixRuntimeControlName("LabRatlla", "paninfo").ToLower(cul);
@@ -124,7 +124,7 @@ namespace Dbasic
                 labLine.Width = 240;
                 labLine.Height = 1;
                 labLine.Text = "";
-                labLine.BackColor =  System.Drawing.Color.FromArgb((int)(212),(int)(208),(int)(200));
+                labLine.BackColor =  System.Drawing.Color.FromArgb(212, 208, 200);
                 labLine.ForeColor =  System.Drawing.Color.Black;
                 ((Control)this.htControls["_"  + lineParent]).Controls.Add((Control)labLine);
                 this.htControls.Remove(labLine.name);
@@ -137,14 +137,14 @@ namespace Dbasic
                 labUserName.Width = 64;
                 labUserName.Height = 17;
                 labUserName.Text = "  "  + "ValvaLio:";
-                labUserName.BackColor =  System.Drawing.Color.FromArgb((int)(212),(int)(208),(int)(200));
+                labUserName.BackColor =  System.Drawing.Color.FromArgb(212, 208, 200);
                 labUserName.ForeColor =  System.Drawing.Color.Black;
                 ((Control)this.htControls["_"  + userNameParent]).Controls.Add((Control)labUserName);
                 this.htControls.Remove(labUserName.name);
                 this.htControls.Add(labUserName.name,labUserName);
-                ((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabNomUtil", "paninfo").ToLower(cul)]).Font =  new Font (((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabNomUtil", "paninfo").ToLower(cul)]).Font.Name,(int) 10,((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabNomUtil", "paninfo").ToLower(cul)]).Font.Style);
+                ((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabNomUtil", "paninfo").ToLower(cul)]).Font =  new Font (((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabNomUtil", "paninfo").ToLower(cul)]).Font.Name,10,((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabNomUtil", "paninfo").ToLower(cul)]).Font.Style);
                 this.__paninfo_formi.SetFontStyle( (Control)this.CEnhancedObject.GetControlStringOrRef("paninfo","LabNomUtil"),true ,false ,false ,false );
-                ((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabNomUtil", "paninfo").ToLower(cul)]).BackColor =  System.Drawing.Color.FromArgb((int)((double)((CEnhancedPanel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("PanInfo", "paninfo").ToLower(cul)]).BackColor.ToArgb()));
+                ((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabNomUtil", "paninfo").ToLower(cul)]).BackColor =  System.Drawing.Color.FromArgb(((CEnhancedPanel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("PanInfo", "paninfo").ToLower(cul)]).BackColor.ToArgb());
                 info1Parent = Dbasic.Other.FixRuntimeControlName("PanInfo", "paninfo").ToLower(cul);
                 labInfo1 = new Dbasic.EnhancedControls.CEnhancedLabel( this );
                 labInfo1.name = "_" + Dbasic.Other.FixRuntimeControlName("LabInfUtil1", "paninfo").ToLower(cul);
@@ -153,12 +153,12 @@ namespace Dbasic
                 labInfo1.Width = 173;
                 labInfo1.Height = 19;
                 labInfo1.Text = this.__idi4_mot("paninfo.labinfutil1");
-                labInfo1.BackColor =  System.Drawing.Color.FromArgb((int)(212),(int)(208),(int)(200));
+                labInfo1.BackColor =  System.Drawing.Color.FromArgb(212, 208, 200);
                 labInfo1.ForeColor =  System.Drawing.Color.Black;
                 ((Control)this.htControls["_"  + info1Parent]).Controls.Add((Control)labInfo1);
                 this.htControls.Remove(labInfo1.name);
                 this.htControls.Add(labInfo1.name,labInfo1);
-                ((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabInfUtil1", "paninfo").ToLower(cul)]).BackColor =  System.Drawing.Color.FromArgb((int)((double)((CEnhancedPanel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("PanInfo", "paninfo").ToLower(cul)]).BackColor.ToArgb()));
+                ((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabInfUtil1", "paninfo").ToLower(cul)]).BackColor =  System.Drawing.Color.FromArgb(((CEnhancedPanel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("PanInfo", "paninfo").ToLower(cul)]).BackColor.ToArgb());
                 info2Parent = Dbasic.Other.FixRuntimeControlName("PanInfo", "paninfo").ToLower(cul);
                 labInfo2 = new Dbasic.EnhancedControls.CEnhancedLabel( this );
                 labInfo2.name = "_" + Dbasic.Other.FixRuntimeControlName("LabInfUtil2", "paninfo").ToLower(cul);
@@ -167,12 +167,12 @@ namespace Dbasic
                 labInfo2.Width = 233;
                 labInfo2.Height = 18;
                 labInfo2.Text = this.__idi4_mot("paninfo.labinfutil2");
-                labInfo2.BackColor =  System.Drawing.Color.FromArgb((int)(212),(int)(208),(int)(200));
+                labInfo2.BackColor =  System.Drawing.Color.FromArgb(212, 208, 200);
                 labInfo2.ForeColor =  System.Drawing.Color.Black;
                 ((Control)this.htControls["_"  + info2Parent]).Controls.Add((Control)labInfo2);
                 this.htControls.Remove(labInfo2.name);
                 this.htControls.Add(labInfo2.name,labInfo2);
-                ((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabInfUtil2", "paninfo").ToLower(cul)]).BackColor =  System.Drawing.Color.FromArgb((int)((double)((CEnhancedPanel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("PanInfo", "paninfo").ToLower(cul)]).BackColor.ToArgb()));
+                ((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabInfUtil2", "paninfo").ToLower(cul)]).BackColor =  System.Drawing.Color.FromArgb(((CEnhancedPanel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("PanInfo", "paninfo").ToLower(cul)]).BackColor.ToArgb());
                 highlightParent = Dbasic.Other.FixRuntimeControlName("PanInfo", "paninfo").ToLower(cul);
                 labHighlight = new Dbasic.EnhancedControls.CEnhancedLabel( this );
                 labHighlight.name = "_" + Dbasic.Other.FixRuntimeControlName("LabResalt1", "paninfo").ToLower(cul);
@@ -181,13 +181,13 @@ namespace Dbasic
                 labHighlight.Width = 238;
                 labHighlight.Height = 39;
                 labHighlight.Text = "";
-                labHighlight.BackColor =  System.Drawing.Color.FromArgb((int)(212),(int)(208),(int)(200));
+                labHighlight.BackColor =  System.Drawing.Color.FromArgb(212, 208, 200);
                 labHighlight.ForeColor =  System.Drawing.Color.Black;
                 ((Control)this.htControls["_"  + highlightParent]).Controls.Add((Control)labHighlight);
                 this.htControls.Remove(labHighlight.name);
                 this.htControls.Add(labHighlight.name,labHighlight);
-                ((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabResalt1", "paninfo").ToLower(cul)]).BackColor =  System.Drawing.Color.FromArgb((int)(0),(int)(0),(int)(255));
-                ((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabRatlla", "paninfo").ToLower(cul)]).BackColor =  System.Drawing.Color.FromArgb((int)(0),(int)(0),(int)(0));
+                ((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabResalt1", "paninfo").ToLower(cul)]).BackColor =  System.Drawing.Color.FromArgb(0, 0, 255);
+                ((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabRatlla", "paninfo").ToLower(cul)]).BackColor =  System.Drawing.Color.FromArgb(0, 0, 0);
                 donateParent = Dbasic.Other.FixRuntimeControlName("PanInfo", "paninfo").ToLower(cul);
                 labDonate = new Dbasic.EnhancedControls.CEnhancedLabel( this );
                 labDonate.name = "_" + Dbasic.Other.FixRuntimeControlName("LabDon", "paninfo").ToLower(cul);
@@ -196,13 +196,13 @@ namespace Dbasic
                 labDonate.Width = 236;
                 labDonate.Height = 14;
                 labDonate.Text = this.__idi4_mot("paninfo.labdon");
-                labDonate.BackColor =  System.Drawing.Color.FromArgb((int)(212),(int)(208),(int)(200));
+                labDonate.BackColor =  System.Drawing.Color.FromArgb(212, 208, 200);
                 labDonate.ForeColor =  System.Drawing.Color.Black;
                 ((Control)this.htControls["_"  + donateParent]).Controls.Add((Control)labDonate);
                 this.htControls.Remove(labDonate.name);
                 this.htControls.Add(labDonate.name,labDonate);
-                ((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabDon", "paninfo").ToLower(cul)]).Font =  new Font (((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabDon", "paninfo").ToLower(cul)]).Font.Name,(int) 8,((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabDon", "paninfo").ToLower(cul)]).Font.Style);
-                ((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabDon", "paninfo").ToLower(cul)]).BackColor =  System.Drawing.Color.FromArgb((int)((double)((CEnhancedPanel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("PanInfo", "paninfo").ToLower(cul)]).BackColor.ToArgb()));
+                ((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabDon", "paninfo").ToLower(cul)]).Font =  new Font (((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabDon", "paninfo").ToLower(cul)]).Font.Name,8,((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabDon", "paninfo").ToLower(cul)]).Font.Style);
+                ((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabDon", "paninfo").ToLower(cul)]).BackColor =  System.Drawing.Color.FromArgb(((CEnhancedPanel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("PanInfo", "paninfo").ToLower(cul)]).BackColor.ToArgb());
                 if (this.htControls ["__paninfo_link2"] != ( null )){this.CEnhancedObject.htShemotAzamim.Remove( this.htControls ["__paninfo_link2"]);}
                 this.__paninfo_link2 =  new LinkLabel.LinkLabel( (Control)this.CEnhancedObject.GetControlStringOrRef("paninfo","PanInfo"), (int)( 202.0 * fixY), (int)( 35.0 * fixX), (int)(230.0 * fixX), (int)(15.0 * fixY)  );
                 this.htControls ["__paninfo_link2"] = this.__paninfo_link2 ;
@@ -222,12 +222,12 @@ namespace Dbasic
                 labLine2.Width = 240;
                 labLine2.Height = 1;
                 labLine2.Text = "";
-                labLine2.BackColor =  System.Drawing.Color.FromArgb((int)(212),(int)(208),(int)(200));
+                labLine2.BackColor =  System.Drawing.Color.FromArgb(212, 208, 200);
                 labLine2.ForeColor =  System.Drawing.Color.Black;
                 ((Control)this.htControls["_"  + line2Parent]).Controls.Add((Control)labLine2);
                 this.htControls.Remove(labLine2.name);
                 this.htControls.Add(labLine2.name,labLine2);
-                ((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabRatlla2", "paninfo").ToLower(cul)]).BackColor =  System.Drawing.Color.FromArgb((int)(0),(int)(0),(int)(0));
+                ((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabRatlla2", "paninfo").ToLower(cul)]).BackColor =  System.Drawing.Color.FromArgb(0, 0, 0);
                 ((CEnhancedLabel)this.htControls["_"  + Dbasic.Other.FixRuntimeControlName("LabRatlla2", "paninfo").ToLower(cul)]).BringToFront();
                 buttonParent = Dbasic.Other.FixRuntimeControlName("PanInfo", "paninfo").ToLower(cul);
                 btnClose = new Dbasic.EnhancedControls.CEnhancedButton( this );
@@ -237,7 +237,7 @@ namespace Dbasic
                 btnClose.Width = 85;
                 btnClose.Height = 40;
                 btnClose.Text = "OK";
-                btnClose.BackColor =  System.Drawing.Color.FromArgb((int)(212),(int)(208),(int)(200));
+                btnClose.BackColor =  System.Drawing.Color.FromArgb(212, 208, 200);
                 btnClose.ForeColor =  System.Drawing.Color.Black;
                 ((Control)this.htControls["_"  + buttonParent]).Controls.Add((Control)btnClose);
                 this.htControls.Remove(btnClose.name);
@@ -434,9 +434,9 @@ namespace Dbasic
                  // screen scale. For example, a 90-pixel column with fixX 1.5 is stored as "60",
                  // and setamplecol multiplies by fixX again to give 90. Columns are looked up by
                  // the MappingName of the column at the same position.
-                 this.var__camps_amplc[(int)( ( indexText == "" ? 0 : double.Parse( indexText, cul)))] =  ((double)((CEnhancedTable)this.htControls["__main_tbl1"]).TableStyles[(int)( 0 )].GridColumnStyles[((CEnhancedTable)this.htControls["__main_tbl1"]).TableStyles[(int)( 0 )].GridColumnStyles[(int)( indexText == "" ? 0 : double.Parse( indexText, cul))].MappingName].Width / fixX).ToString( cul);
+                 this.var__camps_amplc[(int)( ( indexText == "" ? 0 : double.Parse( indexText, cul)))] =  ((double)((CEnhancedTable)this.htControls["__main_tbl1"]).TableStyles[0].GridColumnStyles[((CEnhancedTable)this.htControls["__main_tbl1"]).TableStyles[0].GridColumnStyles[(int)( indexText == "" ? 0 : double.Parse( indexText, cul))].MappingName].Width / fixX).ToString( cul);
                     {double  current  = index;
-                    index =  current + (double)1;
+                    index =  current + 1;
                     indexText = index.ToString( cul);}
                 }
                 result =  "";
@@ -467,7 +467,7 @@ namespace Dbasic
                 lastIndex =  (( var__camps_countc == "" ? 0 : double.Parse( var__camps_countc, cul)) - 1);
                 index =  (( indexText == "" ? 0 : double.Parse( indexText, cul)));
                 while (index <= lastIndex)
-                {{System.Windows.Forms.DataGridColumnStyle  columnStyle  =  ((CEnhancedTable)this.htControls["__main_tbl1"]).TableStyles[(int)( 0 )].GridColumnStyles[((CEnhancedTable)this.htControls["__main_tbl1"]).TableStyles[(int)( 0 )].GridColumnStyles[(int)( indexText == "" ? 0 : double.Parse( indexText, cul))].MappingName];
+                {{System.Windows.Forms.DataGridColumnStyle  columnStyle  =  ((CEnhancedTable)this.htControls["__main_tbl1"]).TableStyles[0].GridColumnStyles[((CEnhancedTable)this.htControls["__main_tbl1"]).TableStyles[0].GridColumnStyles[(int)( indexText == "" ? 0 : double.Parse( indexText, cul))].MappingName];
                     string  savedWidth  =  this.var__camps_amplc[(int)( ( indexText == "" ? 0 : double.Parse( indexText, cul)))];
                     widthText =  savedWidth ;
                     // A null entry in the width array gives width 0, and so does an empty string.
@@ -475,10 +475,10 @@ namespace Dbasic
                     // ShowError.
                     columnStyle.Width = (int)(( savedWidth == null ? 0 : double.Parse( widthText == "" ? "0" : widthText, cul) ) * fixX);}
                     {double  current  = index;
-                    index =  current + (double)1;
+                    index =  current + 1;
                     indexText = index.ToString( cul);}
                 }
-                ((CEnhancedTable)this.htControls["__main_tbl1"]).TableStyles[(int)( 0 )].GridColumnStyles[((CEnhancedTable)this.htControls["__main_tbl1"]).TableStyles[(int)( 0 )].GridColumnStyles[(int)( var__camps_countc == "" ? 0 : double.Parse( var__camps_countc, cul))].MappingName].Width = (int)(0 * fixX);
+                ((CEnhancedTable)this.htControls["__main_tbl1"]).TableStyles[0].GridColumnStyles[((CEnhancedTable)this.htControls["__main_tbl1"]).TableStyles[0].GridColumnStyles[(int)( var__camps_countc == "" ? 0 : double.Parse( var__camps_countc, cul))].MappingName].Width = (int)(0 * fixX);
                 result =  "";
             }
             catch (System.Exception ex)
@@ -523,7 +523,7 @@ namespace Dbasic
                  this.var__camps_altc[(int)( ( indexText == "" ? 0 : double.Parse( indexText, cul)))] = this.__sqlb3_llegitem2( "2");
                  this.var__camps_amplc[(int)( ( indexText == "" ? 0 : double.Parse( indexText, cul)))] = this.__sqlb3_llegitem2( "3");
                     {double  current  = index;
-                    index =  current + (double)1;
+                    index =  current + 1;
                     indexText = index.ToString( cul);}
                 }
                 // The reader is closed only on success. If the loop throws, control goes to
