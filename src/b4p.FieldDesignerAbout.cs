@@ -262,7 +262,7 @@ namespace Dbasic
 				htControls.Remove(__definir_chkaltc.name);
 				htControls.Add(__definir_chkaltc.name, __definir_chkaltc);
 				__definir_chkaltc.AddEvents();
-				((CEnhancedCheckBox)htControls["_" + Other.FixRuntimeControlName("ChkAltC", "definir").ToLower(cul)]).BackColor = System.Drawing.Color.FromArgb(-1);
+				((CEnhancedCheckBox)htControls["_" + Other.FixRuntimeControlName("ChkAltC", "definir").ToLower(cul)]).BackColor = System.Drawing.Color.White;
 				var__definir_nompare = Other.FixRuntimeControlName("formdefin", "definir").ToLower(cul);
 				__definir_butnoucamp = new CEnhancedButton(this);
 				__definir_butnoucamp.name = "_" + Other.FixRuntimeControlName("ButNouCamp", "definir").ToLower(cul);

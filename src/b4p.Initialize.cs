@@ -217,8 +217,7 @@ htSubs.Add("__ajuda_crearllistitems", (Delegate)new del0(__ajuda_crearllistitems
 __main_form1=new CEnhancedForm(this);
 __main_form1.name="__main_form1";
 __main_form1.Text="B3UtilData";
-// -1 as an ARGB int is 0xFFFFFFFF, which is opaque white.
-__main_form1.BackColor=Color.FromArgb(-1);
+__main_form1.BackColor=Color.White;
 // Paints the background onto the form's graphics surface with the colour just set. Setting
 // BackColor after this line would not repaint this surface.
 __main_form1.graphics.FillRectangle(new System.Drawing.SolidBrush(__main_form1.BackColor), 0,0, __main_form1.Width, __main_form1.Height);
@@ -282,7 +281,7 @@ __main_panel1.Left=0;
 __main_panel1.Top=20;
 __main_panel1.Width=240;
 __main_panel1.Height=248;
-__main_panel1.BackColor=Color.FromArgb(-1);
+__main_panel1.BackColor=Color.White;
 __main_panel1.Enabled=true;
 __main_panel1.Visible=true;
 __main_panel1.AddEvents();
@@ -300,8 +299,7 @@ __main_btnokedireg.Text="Ok";
 // The same button colour is repeated on all three edit-bar buttons, so a change to one should be
 // copied to the others to keep the bar uniform.
 __main_btnokedireg.BackColor=Color.FromArgb(-2830136);
-// -16777216 as an ARGB int is 0xFF000000, which is opaque black.
-__main_btnokedireg.ForeColor=Color.FromArgb(-16777216);
+__main_btnokedireg.ForeColor=Color.Black;
 __main_btnokedireg.Enabled=true;
 __main_btnokedireg.Visible=true;
 // Builds a new Font that keeps the current face name and style and changes only the size to 9.
@@ -319,7 +317,7 @@ __main_btnoknoureg.Width=50;
 __main_btnoknoureg.Height=20;
 __main_btnoknoureg.Text="Ok";
 __main_btnoknoureg.BackColor=Color.FromArgb(-2830136);
-__main_btnoknoureg.ForeColor=Color.FromArgb(-16777216);
+__main_btnoknoureg.ForeColor=Color.Black;
 __main_btnoknoureg.Enabled=true;
 __main_btnoknoureg.Visible=true;
 __main_btnoknoureg.Font=new Font(__main_btnoknoureg.Font.Name, 9, __main_btnoknoureg.Font.Style);
@@ -335,7 +333,7 @@ __main_btncanc.Width=50;
 __main_btncanc.Height=20;
 __main_btncanc.Text="Canc";
 __main_btncanc.BackColor=Color.FromArgb(-2830136);
-__main_btncanc.ForeColor=Color.FromArgb(-16777216);
+__main_btncanc.ForeColor=Color.Black;
 __main_btncanc.Enabled=true;
 __main_btncanc.Visible=true;
 __main_btncanc.Font=new Font(__main_btncanc.Font.Name, 9, __main_btncanc.Font.Style);
@@ -369,7 +367,7 @@ __main_labnumfil.Height=17;
 __main_labnumfil.Text="";
 // Its background matches the navigation bar's colour, so the label blends into the bar.
 __main_labnumfil.BackColor=Color.FromArgb(-3618561);
-__main_labnumfil.ForeColor=Color.FromArgb(-16777216);
+__main_labnumfil.ForeColor=Color.Black;
 // The label uses MyEnabled rather than Enabled.
 __main_labnumfil.MyEnabled=true;
 __main_labnumfil.Visible=true;
@@ -389,7 +387,7 @@ __main_tbl1.Width=239;
 __main_tbl1.Height=248;
 __main_tbl1.Text="";
 __main_tbl1.propColor=Color.FromArgb(-657931);
-__main_tbl1.ForeColor=Color.FromArgb(-16777216);
+__main_tbl1.ForeColor=Color.Black;
 __main_tbl1.Enabled=true;
 // The table starts hidden, so the content panel is what shows in that area at startup.
 __main_tbl1.Visible=false;
