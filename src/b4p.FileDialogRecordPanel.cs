@@ -11,9 +11,7 @@ using System.Data.SQLite;
 namespace Dbasic {
     public partial class b4p {
 
-        /// <summary>
-        /// FUNCIONS
-        /// </summary>
+        //FUNCIONS-------------
         private string __dialegarx_getnomsimple(string var__dialegarx_n) {
             string var__dialegarx_x = "";
 

@@ -243,10 +243,10 @@ string __idi4_actualitpan()
     _i = "0";
     // The loop counter is a double, and _i mirrors it as a string. For an empty list, Count - 1 is
     // -1 and the body never runs.
-    for(double __ci5=(_i == ""? 0 : double.Parse(_i, cul));__ci5 <= ((System.Collections.ArrayList)htControls[("_" + Dbasic.Other.FixRuntimeControlName("ArLIdi","idi4").ToLower(cul))]).Count - 1;__ci5 = __ci5 + 1)
+    for(double __c=(_i == ""? 0 : double.Parse(_i, cul));__c <= ((System.Collections.ArrayList)htControls[("_" + Dbasic.Other.FixRuntimeControlName("ArLIdi","idi4").ToLower(cul))]).Count - 1;__c = __c + 1)
     	{
     	((Dbasic.EnhancedControls.CEnhancedListBox)htControls[("_" + Dbasic.Other.FixRuntimeControlName("ListBox1","idi4").ToLower(cul))]).Items.Add(((System.Collections.ArrayList)htControls[("_" + Dbasic.Other.FixRuntimeControlName("ArLIdi","idi4").ToLower(cul))])[(int)(_i == ""? 0 : double.Parse(_i, cul))].ToString());
-    	_i = (__ci5 + 1).ToString(cul);
+    	_i = (__c + 1).ToString(cul);
     	}
     	
     return "";

@@ -51,13 +51,13 @@ _idx="0";
 // Rows built from an earlier help file are taken off the panel before the new ones are built.
 foreach (string _key in new ArrayList(htControls.Keys)) { if (System.Text.RegularExpressions.Regex.IsMatch(_key, "^__ajuda_(etqt|etq|btim)[0-9]+$")) { ((Control)htControls[_key]).Dispose(); htControls.Remove(_key); } }
 {
-double limit3 = ((Dbasic.EnhancedControls.CEnhancedHashtable)htControls["__ajuda_hashaju"]).Count-1d;
-double step3 = 1;
+double limit = ((Dbasic.EnhancedControls.CEnhancedHashtable)htControls["__ajuda_hashaju"]).Count-1d;
+double step = 1;
 
 // Loop index is kept as a culture-formatted string in _idx; the for-header re-parses it and writes
 // the incremented value back, so _idx always names the current entry. With an empty help table
-// limit3 is -1 and no rows are built.
-for (double i3 = (_idx=="") ? 0d : double.Parse(_idx,cul); i3<=limit3 ; _idx=(i3+=step3).ToString(cul)) {
+// limit is -1 and no rows are built.
+for (double i = (_idx=="") ? 0d : double.Parse(_idx,cul); i<=limit ; _idx=(i+=step).ToString(cul)) {
 _text=((Dbasic.EnhancedControls.CEnhancedHashtable)htControls["__ajuda_hashaju"]).GetValue((int)((_idx=="") ? 0d : double.Parse(_idx,cul)));
 _pan=Other.FixRuntimeControlName("PanAju","ajuda").ToLower(cul);
 _lab=new Dbasic.EnhancedControls.CEnhancedLabel(this);
@@ -165,11 +165,11 @@ try {
 htStreams.Add("_gestfiles_c1",new CStreamWriter(Path.Combine(b4pdir , var__gestfiles_arxiu),false,System.Text.Encoding.UTF8));
 _idx="0";
 {
-// limit9 is -1 for an empty list, so the loop body does not run.
-double limit9 = ((ArrayList)htControls["_"+Other.FixRuntimeControlName(var__gestfiles_nomarl,"gestfiles").ToLower(cul)]).Count-1d;
-double step9 = 1;
+// limit is -1 for an empty list, so the loop body does not run.
+double limit = ((ArrayList)htControls["_"+Other.FixRuntimeControlName(var__gestfiles_nomarl,"gestfiles").ToLower(cul)]).Count-1d;
+double step = 1;
 
-for (double i9 = (_idx=="") ? 0d : double.Parse(_idx,cul); i9<=limit9 ; _idx=(i9+=step9).ToString(cul)) {
+for (double i = (_idx=="") ? 0d : double.Parse(_idx,cul); i<=limit ; _idx=(i+=step).ToString(cul)) {
 ((StreamWriter)htStreams["_gestfiles_c1"]).WriteLine(((ArrayList)htControls["_"+Other.FixRuntimeControlName(var__gestfiles_nomarl,"gestfiles").ToLower(cul)])[(int)((_idx=="") ? 0d : double.Parse(_idx,cul))].ToString());
 };
 };
@@ -309,10 +309,10 @@ _idx="0";
 // countc is a number kept as a string; empty counts as 0, giving limit -1 and an empty combo.
 // SelectedIndex=0 below then throws on an empty combo and is reported by the catch, before the
 // list is marked as filled, so the next modeordr fills it again.
-double limit4 = ((var__camps_countc=="") ? 0d : double.Parse(var__camps_countc,cul))-1d;
-double step4 = 1;
+double limit = ((var__camps_countc=="") ? 0d : double.Parse(var__camps_countc,cul))-1d;
+double step = 1;
 
-for (double i4 = (_idx=="") ? 0d : double.Parse(_idx,cul); i4<=limit4 ; _idx=(i4+=step4).ToString(cul)) {
+for (double i = (_idx=="") ? 0d : double.Parse(_idx,cul); i<=limit ; _idx=(i+=step).ToString(cul)) {
 _nom=var__camps_nom[(int)((_idx=="") ? 0d : double.Parse(_idx,cul))];
 ((Dbasic.EnhancedControls.CEnhancedCombo)htControls["__ordre_combcampso"]).Items.Add(_nom==null?"":_nom);
 };

@@ -166,7 +166,6 @@ namespace Dbasic
         {
             string _titol = "";
             string _frase = "";
-            string functionReturnValue = "";
             try
             {
                 if (((Dbasic.EnhancedControls.CEnhancedTable)htControls["__main_tbl1"]).dataTable.DefaultView.Count > 0)
@@ -198,12 +197,12 @@ namespace Dbasic
                         __pan1_llegirfila();
                     }
                 }
-                return functionReturnValue;
+                return "";
             }
             catch (Exception ex2)
             {
                 ShowError(ex2, "_main_btnelimregclk");
-                return functionReturnValue;
+                return "";
             }
         }
         private string __main_menelimreg_click()

@@ -233,11 +233,11 @@ namespace Dbasic {
 		/// instance.
 		/// </summary>
 		private string __main_borrartbl1(){try {
-			string np0 = ((CEnhancedTable)htControls["__main_tbl1"]).propName;
+			string oldKey = ((CEnhancedTable)htControls["__main_tbl1"]).propName;
 			((CEnhancedTable)htControls["__main_tbl1"]).Dispose();
 			// The old entry is removed by its own registered name, so a stale disposed control
 			// cannot stay reachable.
-			htControls.Remove(np0);
+			htControls.Remove(oldKey);
 			string __main_panfetid = Dbasic.Other.FixRuntimeControlName("Form1","main").ToLower(cul);
 			CEnhancedTable __main_tbl1 = new CEnhancedTable(this,"_"+Dbasic.Other.FixRuntimeControlName("Tbl1","main").ToLower(cul));
 			__main_tbl1.Left =0;
