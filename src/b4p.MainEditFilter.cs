@@ -255,7 +255,7 @@ namespace Dbasic
                 this.__main_labnumfil.Text = (var__main_numfila + 1).ToString(cul);
                 // The form fields are reloaded only while the single-record panel is showing. In
                 // grid view they are refreshed later, when the panel is opened again.
-                if (this.__main_panel1.Visible.ToString().ToLower(cul) == "true")
+                if (this.__main_panel1.Visible)
                 {
                     __pan1_llegirfila();
                 }
@@ -382,9 +382,8 @@ namespace Dbasic
         {
             try
             {
-                // This toggles between grid and form. Visible is compared as lowercase text; only
-                // "false" counts as the grid being hidden.
-                if (((Dbasic.EnhancedControls.CEnhancedTable)htControls["__main_tbl1"]).Visible.ToString().ToLower(cul) == "false")
+                // This toggles between grid and form.
+                if (!((Dbasic.EnhancedControls.CEnhancedTable)htControls["__main_tbl1"]).Visible)
                 {
                     this.__main_panel1.Visible = false;
                     ((Dbasic.EnhancedControls.CEnhancedTable)htControls["__main_tbl1"]).Visible = true;
@@ -516,7 +515,7 @@ namespace Dbasic
         {
             try
             {
-                if (this.__main_hardw.SIPEnabled.ToString().ToLower(cul) == "true")
+                if (this.__main_hardw.SIPEnabled)
                 {
                     // When the on-screen keyboard is up, the record panel shrinks from 248 to 168
                     // units so the keyboard does not cover it. Both values are scaled by fixY; at
@@ -598,7 +597,7 @@ namespace Dbasic
             {
                 // The help menu item toggles. Checked is false when help is shown, and the help
                 // panel is hidden and the menus re-enabled when it is cleared.
-                if (this.__main_menaju2.Checked.ToString().ToLower(cul) == "false")
+                if (!this.__main_menaju2.Checked)
                 {
                     __ajuda_veupan("Main.Form1", b4pdir);
                     this.__main_menaju2.Checked = true;

@@ -191,7 +191,7 @@ private string __sqlb3_veutaula(string var__sqlb3_nomtaula, string var__sqlb3_no
 __sqlb3_cmd.ExecuteTable(((DataGrid)(CEnhancedObject.GetControlStringOrRef("sqlb3", var__sqlb3_nomtable))), 0);  return ""; } catch (Exception e){ ShowError(e, "_sqlb3_veutaula"); } return "";}
 private string __sqlb3_preplleg(string var__sqlb3_nomtaula, string var__sqlb3_fcol, string var__sqlb3_filt, string var__sqlb3_fordr, string var__sqlb3_rw) { try { __sqlb3_prepcm(var__sqlb3_nomtaula, var__sqlb3_fcol, var__sqlb3_filt, var__sqlb3_fordr, var__sqlb3_rw);
 __sqlb3_reader.Value = __sqlb3_cmd.ExecuteReader();  return ""; } catch (Exception e){ ShowError(e, "_sqlb3_preplleg"); } return "";}
-private string __sqlb3_exellegtot(string var__sqlb3_nomarray, string var__sqlb3_indcamp) { string _sqlb3_exellegtot;try { while (((__sqlb3_reader.ReadNextRow().ToString(cul)).ToLower(cul)) ==  "true") {
+private string __sqlb3_exellegtot(string var__sqlb3_nomarray, string var__sqlb3_indcamp) { string _sqlb3_exellegtot;try { while (__sqlb3_reader.ReadNextRow()) {
 ((ArrayList)(htControls[("_" + Dbasic.Other.FixRuntimeControlName(var__sqlb3_nomarray, "sqlb3").ToLower(cul))])).Add(__sqlb3_reader.GetValue((int)((var__sqlb3_indcamp == "" ? 0 : double.Parse(var__sqlb3_indcamp, cul)))));
  }
 __sqlb3_reader.Close();
