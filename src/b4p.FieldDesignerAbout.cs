@@ -419,13 +419,13 @@ namespace Dbasic
 							var__definir_correcte = "false";
 						}
 						// "rowid" is compared without regard to case and is rejected.
-						if (Convert.ToString(var__definir_n.ToLower(cul), cul) == "rowid")
+						if (var__definir_n.ToLower(cul) == "rowid")
 						{
 							var__definir_correcte = "false";
 						}
 						// Names are matched in lowercase against ArNomRepes, so "Name" and "name"
 						// count as duplicates.
-						if (((ArrayList)htControls["_" + Other.FixRuntimeControlName("ArNomRepes", "definir").ToLower(cul)]).IndexOf(Convert.ToString(var__definir_n.ToLower(cul), cul)) > -1)
+						if (((ArrayList)htControls["_" + Other.FixRuntimeControlName("ArNomRepes", "definir").ToLower(cul)]).IndexOf(var__definir_n.ToLower(cul)) > -1)
 						{
 							var__definir_correcte = "false";
 						}
